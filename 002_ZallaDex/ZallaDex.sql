@@ -1,0 +1,82 @@
+-- ZallaDex database: created beside the program from this file at first start.
+CREATE TABLE SetTable (SetID INTEGER PRIMARY KEY, ScaleID INTEGER, ImportPath TEXT);
+CREATE TABLE Groups (GroupID INTEGER PRIMARY KEY AUTOINCREMENT, GroupName TEXT);
+CREATE TABLE Scales (ScaleID INTEGER PRIMARY KEY AUTOINCREMENT, ScaleName TEXT, ScaleIP TEXT, IsActive INTEGER, GroupID INTEGER);
+CREATE TABLE Keys (ScaleID INTEGER, KeyNo INTEGER, KeyID INTEGER, KeyName TEXT);
+CREATE TABLE Plu (
+    PluNo INTEGER PRIMARY KEY AUTOINCREMENT,
+    ScaleID INTEGER,
+    ID INTEGER,
+    ItemCode TEXT,
+    DepartmentID TEXT,
+    GroupID TEXT,
+    Name1 TEXT,
+    Name2 TEXT,
+    Name3 TEXT,
+    Price TEXT,
+    UnitID TEXT,
+    BarcodeType1 TEXT,
+    BarcodeType2 TEXT,
+    Label1ID TEXT,
+    Label2ID TEXT,
+    ProducedDate TEXT,
+    FreshnessDate TEXT,
+    ValidDate TEXT,
+    PackageType TEXT,
+    PackageWeight TEXT,
+    PackagePrice TEXT,
+    PackageRange TEXT,
+    PackageDays TEXT,
+    PackageHours TEXT,
+    Text1ID TEXT,
+    Text2ID TEXT,
+    Text3ID TEXT,
+    Text4ID TEXT,
+    Text5ID TEXT,
+    Text6ID TEXT,
+    Text7ID TEXT,
+    Text8ID TEXT,
+    DiscountID TEXT,
+    DiscountRate TEXT,
+    HalfDiscount TEXT,
+    QuarterDiscount TEXT,
+    TareID TEXT,
+    TareValue TEXT,
+    IceID TEXT,
+    ICEValue TEXT,
+    OriginID TEXT,
+    TraceabilityCode TEXT,
+    LimitPrice TEXT,
+    Tax1 TEXT,
+    Tax2 TEXT,
+    Tax3 TEXT,
+    Tax4 TEXT,
+    Flag1 TEXT,
+    Flag2 TEXT,
+    Flag3 TEXT,
+    ProducedDateRule TEXT,
+    FreshnessDateFrom TEXT,
+    ValidDateFrom TEXT,
+    PackageDateFrom TEXT,
+    SpeedCode TEXT,
+    Position1 TEXT,
+    SalesCategory TEXT,
+    DiscountBeginTime TEXT,
+    DiscountEndTime TEXT,
+    DiscountPrice TEXT,
+    DiscountFlag TEXT,
+    Message1 TEXT,
+    UnitPrintName TEXT
+);
+CREATE TABLE Match (
+    MatchName TEXT PRIMARY KEY,
+    PluStart INTEGER, PluLength INTEGER, BarcodeStart INTEGER, BarcodeLength INTEGER,
+    NameStart INTEGER, NameLength INTEGER, PriceStart INTEGER, PriceLength INTEGER,
+    SKTStart INTEGER, SKTLength INTEGER, WPStart INTEGER, WPLength INTEGER,
+    IsHeader INTEGER, PriceComma INTEGER, IsComma INTEGER,
+    Weight TEXT, Pieces TEXT, BarcodeType TEXT, BarcodeType2 TEXT, SKTValue TEXT
+);
+CREATE TABLE Time (TimeID INTEGER PRIMARY KEY, IsActive INTEGER, Path TEXT, Directory TEXT, MatchName TEXT);
+CREATE TABLE Users (UserID INTEGER PRIMARY KEY AUTOINCREMENT, UserName TEXT, Password TEXT);
+INSERT INTO SetTable (SetID, ScaleID, ImportPath) VALUES (1, 0, '');
+INSERT INTO Time (TimeID, IsActive, Path, Directory, MatchName) VALUES (1, 0, '', '', '');
