@@ -15,7 +15,7 @@ namespace ZallaDex
             this.lblInfo = new DevExpress.XtraEditors.LabelControl();
             this.lblInfo.Location = new Point(20, 20);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Text = Application.ProductName + "\nTerazi Yazılımı\nSürüm " + Application.ProductVersion;
+            this.lblInfo.Text = typeof(FormAbout).Assembly.GetName().Name + "\nTerazi Yazılımı\nSürüm " + typeof(FormAbout).Assembly.GetName().Version;
             this.ClientSize = new Size(300, 120);
             this.Controls.Add(this.lblInfo);
             this.Name = "FormAbout";

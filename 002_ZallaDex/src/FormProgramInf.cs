@@ -15,7 +15,7 @@ namespace ZallaDex
             this.lblInfo = new DevExpress.XtraEditors.LabelControl();
             this.lblInfo.Location = new Point(20, 20);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Text = "Program: " + Application.ProductName + " " + Application.ProductVersion +
+            this.lblInfo.Text = "Program: " + typeof(FormProgramInf).Assembly.GetName().Name + " " + typeof(FormProgramInf).Assembly.GetName().Version +
                 "\nVeritabanı: " + SQLiteServices.DatabaseFile + "\nÇalışma Klasörü: " + Application.StartupPath;
             this.ClientSize = new Size(600, 120);
             this.Controls.Add(this.lblInfo);

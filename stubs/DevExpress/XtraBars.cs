@@ -144,7 +144,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripDropDownButton button = new ToolStripDropDownButton();
             button.DropDown.Items.Add(new ToolStripMenuItem());
-            button.DropDownOpening += (s, e) =>
+            button.DropDown.Opening += (s, e) =>
             {
                 OnItemClick();
                 button.DropDown.Items.Clear();

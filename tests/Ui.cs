@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ZallaDex;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the program as a user does: clicks what the window shows and, from a timer,
+    /// answers the message boxes and file dialogs it opens.
+    /// </summary>
+    public static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult Answer = DialogResult.Yes;
+        public static string FileToChoose;
+        private static Timer timer;
+
+        /// <summary>
+        /// A new database and scale folder, and a main window shown on it.
+        /// </summary>
+        public static FormMain Start(bool newDatabase = true)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            if (newDatabase) File.Delete(SQLiteServices.DatabaseFile);
+            Environment.SetEnvironmentVariable("QUANOTRA_SCALES", ScalesFolder);
+            Messages.Clear();
+            Answer = DialogResult.Yes;
+            if (timer == null)
+            {
+                timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) => AnswerDialogs();
+                timer.Start();
+            }
+            FormMain main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static string ScalesFolder
+        {
+            get { return Path.Combine(Application.StartupPath, "scales"); }
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                string type = f.GetType().FullName;
+                if (type.Contains("MessageBox"))
+                {
+                    Messages.Add(f.Text);
+                    f.DialogResult = Answer;
+                }
+                else if (type.Contains("DialogForm"))
+                {
+                        All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = FileToChoose;
+                    All(f).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+                }
+            }
+        }
+
+        public static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        /// <summary>
+        /// The ribbon or status-bar item with this text.
+        /// </summary>
+        public static ToolStripItem Item(Form form, string text)
+        {
+            return All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+        }
+
+        public static void Click(Form form, string text)
+        {
+            Item(form, text).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Opens a status-bar list and chooses the entry with this text.
+        /// </summary>
+        public static void Choose(Form form, string list, string entry)
+        {
+            ToolStripDropDownButton button = (ToolStripDropDownButton)All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == list);
+            button.ShowDropDown();
+            button.DropDown.Items.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
+            button.HideDropDown();
+            Application.DoEvents();
+        }
+
+        public static T Open<T>(FormMain main) where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        public static T Get<T>(Form form, string name) where T : Control
+        {
+            return All(form).OfType<T>().First(c => c.Name == name || c.Text == name);
+        }
+
+        /// <summary>
+        /// Clicks a row of the form's grid, the way the mouse does.
+        /// </summary>
+        public static void ClickRow(Form form, int row)
+        {
+            DataGridView grid = All(form).OfType<DataGridView>().First();
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            Application.DoEvents();
+        }
+
+        public static int Rows(Form form)
+        {
+            return All(form).OfType<DataGridView>().First().Rows.Count;
+        }
+
+        public static void Press(Form form, string text)
+        {
+            All(form).OfType<Button>().First(b => b.Text == text).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Type(Form form, string name, string text)
+        {
+            Get<Control>(form, name).Text = text;
+        }
+    }
+}

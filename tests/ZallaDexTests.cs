@@ -1,0 +1,258 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using ZallaDex;
+
+namespace Tests
+{
+    public class ZallaDexTests
+    {
+        private static string Value(string sql)
+        {
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + SQLiteServices.DatabaseFile))
+            {
+                c.Open();
+                return Convert.ToString(new SQLiteCommand(sql, c).ExecuteScalar());
+            }
+        }
+
+        private static void Run(string sql)
+        {
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + SQLiteServices.DatabaseFile))
+            {
+                c.Open();
+                new SQLiteCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// A group "Merkez" with the scale "Kasa1" at 127.0.0.1, chosen in the status bar.
+        /// </summary>
+        private static FormMain WithScale()
+        {
+            FormMain main = Ui.Start();
+            Ui.Click(main, "Terazi Grubu Ekle");
+            FormScaleGroup groups = Ui.Open<FormScaleGroup>(main);
+            Ui.Type(groups, "txtGroupName", "Merkez");
+            Ui.Press(groups, "Grup Ekle");
+            groups.Close();
+            Ui.Click(main, "Terazi Ekle");
+            FormAddScale add = Ui.Open<FormAddScale>(main);
+            Ui.Type(add, "txtScaleName", "Kasa1");
+            Ui.Type(add, "txtScaleIP", "127.0.0.1");
+            Ui.Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
+            Ui.Press(add, "Kaydet");
+            main = Ui.Start(false);
+            Ui.Choose(main, "Terazi Grubu", "Merkez");
+            Ui.Choose(main, "Terazi Seçiniz", "Kasa1 - 127.0.0.1");
+            return main;
+        }
+
+        private static void AddProduct(FormMain main, string plu, string code, string name, string price)
+        {
+            Ui.Click(main, "Ürün Ekleme");
+            FormAddProduct form = Ui.Open<FormAddProduct>(main);
+            Ui.Type(form, "txtPLU", plu);
+            Ui.Type(form, "txtItemCode", code);
+            Ui.Type(form, "txtName", name);
+            Ui.Type(form, "txtPrice", price);
+            Ui.Press(form, "Kaydet");
+            form.Close();
+        }
+
+        [Fact]
+        public void StartsOnANewDatabaseAndKeepsTheChosenScale()
+        {
+            FormMain main = Ui.Start();
+            Assert.Equal("0", Value("SELECT ScaleID FROM SetTable WHERE SetID=1"));
+            Assert.NotNull(Ui.Item(main, "Terazi Ekle"));
+            Assert.False(Ui.Item(main, "PLU Bilgilerini Yükle").Enabled);
+
+            WithScale();
+            Assert.Equal("1", Value("SELECT ScaleID FROM SetTable WHERE SetID=1"));
+            main = Ui.Start(false);
+            Assert.NotNull(Ui.Item(main, "Kasa1 - 127.0.0.1"));
+            Assert.Equal("127.0.0.1", FormMain.scaleIP);
+            Assert.Equal("Merkez", Ui.Item(main, "Merkez").Text);
+        }
+
+        [Fact]
+        public void ScaleGroupsAndScalesAreAddedAndRefused()
+        {
+            FormMain main = WithScale();
+            Assert.Equal("224", Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=1 AND KeyID=0"));
+            Assert.Equal("Merkez", Value("SELECT GroupName FROM Groups G JOIN Scales S ON S.GroupID=G.GroupID"));
+
+            Ui.Click(main, "Terazi Ekle");
+            FormAddScale add = Ui.Open<FormAddScale>(main);
+            Ui.Type(add, "txtScaleName", "Kasa2");
+            Ui.Press(add, "Kaydet");
+            Assert.Equal("Hata", Ui.Messages.Last());
+            Assert.Equal("1", Value("SELECT COUNT(*) FROM Scales"));
+
+            Ui.Click(main, "Terazi Grubu Ekle");
+            FormScaleGroup groups = Ui.Open<FormScaleGroup>(main);
+            Ui.Type(groups, "txtGroupName", "Depo");
+            Ui.Press(groups, "Grup Ekle");
+            Assert.Equal(2, Ui.Rows(groups));
+            Ui.ClickRow(groups, 1);
+            Ui.Press(groups, "Seçili Grubu Sil");
+            Assert.Equal("Merkez", Value("SELECT group_concat(GroupName) FROM Groups"));
+        }
+
+        [Fact]
+        public void ManageScalesListsDeletesSelectedAndAllButTheFirst()
+        {
+            FormMain main = WithScale();
+            Run("INSERT INTO Scales(ScaleName,ScaleIP,IsActive,GroupID) VALUES ('Kasa2','127.0.0.2',1,1),('Kasa3','127.0.0.3',1,1)");
+            Run("INSERT INTO Keys(ScaleID,KeyNo,KeyID,KeyName) VALUES (2,1,0,''),(3,1,0,'')");
+            Ui.Click(main, "Terazi İşlemleri");
+            FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
+            Assert.Equal(3, Ui.Rows(manage));
+            Ui.ClickRow(manage, 1);
+            Assert.Equal("127.0.0.2", Ui.Get<Control>(manage, "txtScaleIP").Text);
+            Assert.Equal("Merkez", Ui.Get<ComboBox>(manage, "cpGroups").Text);
+            Ui.Press(manage, "Sil");
+            Assert.Equal("1,3", Value("SELECT group_concat(ScaleID) FROM Scales"));
+            Assert.Equal("0", Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=2"));
+            Ui.Press(manage, "Tümünü Sil");
+            Assert.Equal("1", Value("SELECT group_concat(ScaleID) FROM Scales"));
+        }
+
+        [Fact]
+        public void ProductsAreAddedListedEditedAndDeleted()
+        {
+            FormMain main = WithScale();
+            AddProduct(main, "5", "2800123", "Elma", "12,50");
+            Assert.True(Ui.Item(main, "PLU Bilgilerini Yükle").Enabled);
+            Assert.Equal("Elma|12.50|28|4|48|127", Value("SELECT Name1||'|'||Price||'|'||DepartmentID||'|'||UnitID||'|'||Flag1||'|'||Flag2 FROM Plu WHERE ScaleID=1 AND ID=5"));
+            Ui.Click(main, "Ürün Ekleme");
+            FormAddProduct refused = Ui.Open<FormAddProduct>(main);
+            Ui.Type(refused, "txtPLU", "x");
+            Ui.Press(refused, "Kaydet");
+            Assert.Equal("Hata", Ui.Messages.Last());
+
+            Ui.Click(main, "Ürün İşlemleri");
+            FormPLU plu = Ui.Open<FormPLU>(main);
+            Ui.ClickRow(plu, 0);
+            Assert.Equal("Elma", Ui.Get<Control>(plu, "txtName").Text);
+            Ui.Type(plu, "txtName", "Armut");
+            Ui.Type(plu, "txtPrice", "9.90");
+            Ui.Press(plu, "Güncelle");
+            Assert.Equal("Armut|9.90", Value("SELECT Name1||'|'||Price FROM Plu WHERE ID=5"));
+            Ui.ClickRow(plu, 0);
+            Ui.Press(plu, "Sil");
+            Assert.Equal("0", Value("SELECT COUNT(*) FROM Plu"));
+        }
+
+        [Fact]
+        public void KeysAreAssignedFilledFromProductsAndPrinted()
+        {
+            FormMain main = WithScale();
+            AddProduct(main, "7", "2800777", "Kiraz", "30");
+            AddProduct(main, "8", "2800888", "Erik", "20");
+            Ui.Click(main, "Tuş Tanımlama");
+            Assert.True(Ui.Item(main, "Otomatik PLU Tanımla").Visible);
+            FormKeySettings keys = Ui.Open<FormKeySettings>(main);
+            Assert.Equal(224, Ui.Rows(keys));
+            Ui.ClickRow(keys, 9);
+            Ui.Type(keys, "txtKeyID", "8");
+            Ui.Press(keys, "Kaydet");
+            Assert.Equal("8|Erik", Value("SELECT KeyID||'|'||KeyName FROM Keys WHERE ScaleID=1 AND KeyNo=10"));
+
+            Ui.Click(main, "Otomatik PLU Tanımla");
+            Assert.Equal("7|Kiraz,8|Erik", Value("SELECT group_concat(KeyID||'|'||KeyName) FROM Keys WHERE ScaleID=1 AND KeyNo<=2"));
+            Ui.Click(main, "Kısayol Yazdır");
+            Assert.NotNull(Ui.Open<FormPrintKey>(main));
+        }
+
+        [Fact]
+        public void AMatchImportsAFixedColumnFileAndUpdatesOnTheSecondRun()
+        {
+            FormMain main = WithScale();
+            Ui.Click(main, "PLU Eşleştir");
+            FormMatchPLU match = Ui.Open<FormMatchPLU>(main);
+            Ui.Type(match, "txtMatchName", "Kasa");
+            ((NumericUpDown)Ui.Get<Control>(match, "txtBarcodeLength")).Value = 7;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtNameStart")).Value = 7;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtNameLength")).Value = 10;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtPriceStart")).Value = 17;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtPriceLength")).Value = 5;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtPriceComma")).Value = 3;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtIsComma")).Value = 1;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtWPStart")).Value = 22;
+            ((NumericUpDown)Ui.Get<Control>(match, "txtWPLength")).Value = 1;
+            Ui.Type(match, "txtWeight", "K");
+            Ui.Type(match, "txtPieces", "A");
+            Ui.Press(match, "Kaydet");
+
+            string file = Path.Combine(Path.GetTempPath(), "urunler.txt");
+            File.WriteAllText(file, "2800001Elma      01250K\r\n2900002Süt       00990A\r\n", Encoding.GetEncoding(1254));
+            Ui.Click(main, "Ürünleri İçe Aktar");
+            FormImport import = Ui.Open<FormImport>(main);
+            Ui.Get<TextBox>(import, "txtFilePath").Text = file;
+            Ui.ClickRow(import, 0);
+            Ui.Press(import, "İçeri Aktarımı Başlat");
+            Assert.Equal("1|Elma      |012.50|4|7,2|Süt       |009.90|10|9", Value("SELECT group_concat(ID||'|'||Name1||'|'||Price||'|'||UnitID||'|'||BarcodeType1) FROM Plu WHERE ScaleID=1"));
+
+            File.WriteAllText(file, "2800001Elma Yeni 01400K\r\n", Encoding.GetEncoding(1254));
+            Ui.Press(import, "İçeri Aktarımı Başlat");
+            Assert.Equal("1|Elma Yeni |014.00", Value("SELECT COUNT(*)||'|'||Name1||'|'||Price FROM Plu WHERE ItemCode='2800001'"));
+
+            Ui.Press(import, "Seçili Eşleştirmeyi Sil");
+            Assert.Equal("0", Value("SELECT COUNT(*) FROM Match"));
+        }
+
+        [Fact]
+        public void ProductsAreExportedToTheChosenFile()
+        {
+            FormMain main = WithScale();
+            AddProduct(main, "3", "2800333", "Ayva", "4.5");
+            Ui.FileToChoose = Path.Combine(Path.GetTempPath(), "disari.txt");
+            Ui.Click(main, "Ürünleri Dışa Aktar");
+            string[] lines = File.ReadAllLines(Ui.FileToChoose);
+            Assert.StartsWith("ID\tItemCode\tDepartmentID", lines[0]);
+            string[] row = lines[1].Split('\t');
+            Assert.Equal(new[] { "3", "2800333", "28", "0", "Ayva" }, row.Take(5));
+            Assert.Equal(62, row.Length);
+        }
+
+        [Fact]
+        public void AutoSendSettingsUsersAndInformation()
+        {
+            FormMain main = WithScale();
+            Run("INSERT INTO Match(MatchName) VALUES ('Kasa')");
+            string watched = Path.Combine(Path.GetTempPath(), "izle.txt");
+            File.WriteAllText(watched, "");
+            Ui.Click(main, "Otomatik Veri Gönderme");
+            FormAuto auto = Ui.Open<FormAuto>(main);
+            Ui.Type(auto, "txtPath", watched);
+            Ui.Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
+            Ui.Get<CheckBox>(auto, "chkActive").Checked = true;
+            Ui.Press(auto, "Kaydet");
+            Assert.Equal("1|" + watched + "|" + Path.GetTempPath().TrimEnd('/') + "|Kasa", Value("SELECT IsActive||'|'||Path||'|'||Directory||'|'||MatchName FROM Time WHERE TimeID=1"));
+
+            Ui.Click(main, "Kullanıcı Ayarları");
+            SetUsers users = Ui.Open<SetUsers>(main);
+            Ui.Press(users, "Ekle");
+            Assert.Equal("Hata", Ui.Messages.Last());
+            Ui.Type(users, "txtUserName", "ayse");
+            Ui.Type(users, "txtPassword", "gizli");
+            Ui.Press(users, "Ekle");
+            Assert.Equal(1, Ui.Rows(users));
+            Ui.ClickRow(users, 0);
+            Ui.Press(users, "Sil");
+            Assert.Equal("0", Value("SELECT COUNT(*) FROM Users"));
+
+            Ui.Click(main, "Hakkımızda");
+            string about = Ui.Get<Control>(Ui.Open<FormAbout>(main), "lblInfo").Text;
+            Assert.Contains("1.0.0", about);
+            Ui.Click(main, "Program Bilgileri");
+            Assert.Contains(SQLiteServices.DatabaseFile, Ui.Get<Control>(Ui.Open<FormProgramInf>(main), "lblInfo").Text);
+        }
+    }
+}
