@@ -28,12 +28,10 @@ namespace Tests
             Environment.SetEnvironmentVariable("QUANOTRA_SCALES", ScalesFolder);
             Messages.Clear();
             Answer = DialogResult.Yes;
-            if (timer == null)
-            {
-                timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) => AnswerDialogs();
-                timer.Start();
-            }
+            if (timer != null) timer.Dispose();
+            timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => AnswerDialogs();
+            timer.Start();
             FormMain main = new FormMain();
             main.Show();
             Application.DoEvents();

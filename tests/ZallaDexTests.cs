@@ -213,6 +213,7 @@ namespace Tests
             FormMain main = WithScale();
             AddProduct(main, "3", "2800333", "Ayva", "4.5");
             Ui.FileToChoose = Path.Combine(Path.GetTempPath(), "disari.txt");
+            File.Delete(Ui.FileToChoose);
             Ui.Click(main, "Ürünleri Dışa Aktar");
             string[] lines = File.ReadAllLines(Ui.FileToChoose);
             Assert.StartsWith("ID\tItemCode\tDepartmentID", lines[0]);
