@@ -13,41 +13,15 @@ namespace Tests
             return Path.Combine(Ui.ScalesFolder, ip, "type" + dataType + ".txt");
         }
 
-        private static FormMain WithScale(string ip)
-        {
-            FormMain main = Ui.Start();
-            Ui.Click(main, "Terazi Grubu Ekle");
-            FormScaleGroup groups = Ui.Open<FormScaleGroup>(main);
-            Ui.Type(groups, "txtGroupName", "Merkez");
-            Ui.Press(groups, "Grup Ekle");
-            Ui.Click(main, "Terazi Ekle");
-            FormAddScale add = Ui.Open<FormAddScale>(main);
-            Ui.Type(add, "txtScaleName", "Kasa1");
-            Ui.Type(add, "txtScaleIP", ip);
-            Ui.Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
-            Ui.Press(add, "Kaydet");
-            main = Ui.Start(false);
-            Ui.Choose(main, "Terazi Grubu", "Merkez");
-            Ui.Choose(main, "Terazi Seçiniz", "Kasa1 - " + ip);
-            if (Directory.Exists(Path.Combine(Ui.ScalesFolder, ip))) Directory.Delete(Path.Combine(Ui.ScalesFolder, ip), true);
-            return main;
-        }
-
         [Fact]
         public void ProductsAndKeysReachTheScaleAndKeysAreCleared()
         {
-            FormMain main = WithScale("127.0.0.1");
+            FormMain main = Ui.WithScale("127.0.0.1");
             Ui.Click(main, "Seçili Teraziye PLU Yükle");
             Assert.Equal("Hata", Ui.Messages.Last());
             Assert.False(File.Exists(Received("127.0.0.1", 0)));
 
-            Ui.Click(main, "Ürün Ekleme");
-            FormAddProduct product = Ui.Open<FormAddProduct>(main);
-            Ui.Type(product, "txtPLU", "4");
-            Ui.Type(product, "txtItemCode", "2800444");
-            Ui.Type(product, "txtName", "Şeftali");
-            Ui.Type(product, "txtPrice", "18");
-            Ui.Press(product, "Kaydet");
+            Ui.AddProduct(main, "4", "2800444", "Şeftali", "18");
             Ui.Click(main, "Seçili Teraziye PLU Yükle");
             Assert.Equal("Başarılı", Ui.Messages.Last());
             string[] plu = File.ReadAllLines(Received("127.0.0.1", 0), System.Text.Encoding.GetEncoding(1254));
@@ -75,7 +49,7 @@ namespace Tests
         [Fact]
         public void AScaleAwayFromThisMachineIsRefused()
         {
-            FormMain main = WithScale("192.0.2.10");
+            FormMain main = Ui.WithScale("192.0.2.10");
             Ui.Click(main, "Tuş Tanımlama");
             Ui.Click(main, "Tuş Bilgilerini Yükle");
             Assert.Equal("Hata", Ui.Messages.Last());

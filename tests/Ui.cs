@@ -38,6 +38,43 @@ namespace Tests
             return main;
         }
 
+        /// <summary>
+        /// A group "Merkez" with the scale "Kasa1" at this address, chosen in the status bar,
+        /// and nothing received yet at that address.
+        /// </summary>
+        public static FormMain WithScale(string ip)
+        {
+            FormMain main = Start();
+            Click(main, "Terazi Grubu Ekle");
+            FormScaleGroup groups = Open<FormScaleGroup>(main);
+            Type(groups, "txtGroupName", "Merkez");
+            Press(groups, "Grup Ekle");
+            groups.Close();
+            Click(main, "Terazi Ekle");
+            FormAddScale add = Open<FormAddScale>(main);
+            Type(add, "txtScaleName", "Kasa1");
+            Type(add, "txtScaleIP", ip);
+            Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
+            Press(add, "Kaydet");
+            main = Start(false);
+            Choose(main, "Terazi Grubu", "Merkez");
+            Choose(main, "Terazi Seçiniz", "Kasa1 - " + ip);
+            if (Directory.Exists(Path.Combine(ScalesFolder, ip))) Directory.Delete(Path.Combine(ScalesFolder, ip), true);
+            return main;
+        }
+
+        public static void AddProduct(FormMain main, string plu, string code, string name, string price)
+        {
+            Click(main, "Ürün Ekleme");
+            FormAddProduct form = Open<FormAddProduct>(main);
+            Type(form, "txtPLU", plu);
+            Type(form, "txtItemCode", code);
+            Type(form, "txtName", name);
+            Type(form, "txtPrice", price);
+            Press(form, "Kaydet");
+            form.Close();
+        }
+
         public static string ScalesFolder
         {
             get { return Path.Combine(Application.StartupPath, "scales"); }

@@ -29,41 +29,6 @@ namespace Tests
             }
         }
 
-        /// <summary>
-        /// A group "Merkez" with the scale "Kasa1" at 127.0.0.1, chosen in the status bar.
-        /// </summary>
-        private static FormMain WithScale()
-        {
-            FormMain main = Ui.Start();
-            Ui.Click(main, "Terazi Grubu Ekle");
-            FormScaleGroup groups = Ui.Open<FormScaleGroup>(main);
-            Ui.Type(groups, "txtGroupName", "Merkez");
-            Ui.Press(groups, "Grup Ekle");
-            groups.Close();
-            Ui.Click(main, "Terazi Ekle");
-            FormAddScale add = Ui.Open<FormAddScale>(main);
-            Ui.Type(add, "txtScaleName", "Kasa1");
-            Ui.Type(add, "txtScaleIP", "127.0.0.1");
-            Ui.Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
-            Ui.Press(add, "Kaydet");
-            main = Ui.Start(false);
-            Ui.Choose(main, "Terazi Grubu", "Merkez");
-            Ui.Choose(main, "Terazi Seçiniz", "Kasa1 - 127.0.0.1");
-            return main;
-        }
-
-        private static void AddProduct(FormMain main, string plu, string code, string name, string price)
-        {
-            Ui.Click(main, "Ürün Ekleme");
-            FormAddProduct form = Ui.Open<FormAddProduct>(main);
-            Ui.Type(form, "txtPLU", plu);
-            Ui.Type(form, "txtItemCode", code);
-            Ui.Type(form, "txtName", name);
-            Ui.Type(form, "txtPrice", price);
-            Ui.Press(form, "Kaydet");
-            form.Close();
-        }
-
         [Fact]
         public void StartsOnANewDatabaseAndKeepsTheChosenScale()
         {
@@ -72,7 +37,7 @@ namespace Tests
             Assert.NotNull(Ui.Item(main, "Terazi Ekle"));
             Assert.False(Ui.Item(main, "PLU Bilgilerini Yükle").Enabled);
 
-            WithScale();
+            Ui.WithScale("127.0.0.1");
             Assert.Equal("1", Value("SELECT ScaleID FROM SetTable WHERE SetID=1"));
             main = Ui.Start(false);
             Assert.NotNull(Ui.Item(main, "Kasa1 - 127.0.0.1"));
@@ -83,7 +48,7 @@ namespace Tests
         [Fact]
         public void ScaleGroupsAndScalesAreAddedAndRefused()
         {
-            FormMain main = WithScale();
+            FormMain main = Ui.WithScale("127.0.0.1");
             Assert.Equal("224", Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=1 AND KeyID=0"));
             Assert.Equal("Merkez", Value("SELECT GroupName FROM Groups G JOIN Scales S ON S.GroupID=G.GroupID"));
 
@@ -107,7 +72,7 @@ namespace Tests
         [Fact]
         public void ManageScalesListsDeletesSelectedAndAllButTheFirst()
         {
-            FormMain main = WithScale();
+            FormMain main = Ui.WithScale("127.0.0.1");
             Run("INSERT INTO Scales(ScaleName,ScaleIP,IsActive,GroupID) VALUES ('Kasa2','127.0.0.2',1,1),('Kasa3','127.0.0.3',1,1)");
             Run("INSERT INTO Keys(ScaleID,KeyNo,KeyID,KeyName) VALUES (2,1,0,''),(3,1,0,'')");
             Ui.Click(main, "Terazi İşlemleri");
@@ -126,8 +91,8 @@ namespace Tests
         [Fact]
         public void ProductsAreAddedListedEditedAndDeleted()
         {
-            FormMain main = WithScale();
-            AddProduct(main, "5", "2800123", "Elma", "12,50");
+            FormMain main = Ui.WithScale("127.0.0.1");
+            Ui.AddProduct(main, "5", "2800123", "Elma", "12,50");
             Assert.True(Ui.Item(main, "PLU Bilgilerini Yükle").Enabled);
             Assert.Equal("Elma|12.50|28|4|48|127", Value("SELECT Name1||'|'||Price||'|'||DepartmentID||'|'||UnitID||'|'||Flag1||'|'||Flag2 FROM Plu WHERE ScaleID=1 AND ID=5"));
             Ui.Click(main, "Ürün Ekleme");
@@ -152,9 +117,9 @@ namespace Tests
         [Fact]
         public void KeysAreAssignedFilledFromProductsAndPrinted()
         {
-            FormMain main = WithScale();
-            AddProduct(main, "7", "2800777", "Kiraz", "30");
-            AddProduct(main, "8", "2800888", "Erik", "20");
+            FormMain main = Ui.WithScale("127.0.0.1");
+            Ui.AddProduct(main, "7", "2800777", "Kiraz", "30");
+            Ui.AddProduct(main, "8", "2800888", "Erik", "20");
             Ui.Click(main, "Tuş Tanımlama");
             Assert.True(Ui.Item(main, "Otomatik PLU Tanımla").Visible);
             FormKeySettings keys = Ui.Open<FormKeySettings>(main);
@@ -173,7 +138,7 @@ namespace Tests
         [Fact]
         public void AMatchImportsAFixedColumnFileAndUpdatesOnTheSecondRun()
         {
-            FormMain main = WithScale();
+            FormMain main = Ui.WithScale("127.0.0.1");
             Ui.Click(main, "PLU Eşleştir");
             FormMatchPLU match = Ui.Open<FormMatchPLU>(main);
             Ui.Type(match, "txtMatchName", "Kasa");
@@ -210,8 +175,8 @@ namespace Tests
         [Fact]
         public void ProductsAreExportedToTheChosenFile()
         {
-            FormMain main = WithScale();
-            AddProduct(main, "3", "2800333", "Ayva", "4.5");
+            FormMain main = Ui.WithScale("127.0.0.1");
+            Ui.AddProduct(main, "3", "2800333", "Ayva", "4.5");
             Ui.FileToChoose = Path.Combine(Path.GetTempPath(), "disari.txt");
             File.Delete(Ui.FileToChoose);
             Ui.Click(main, "Ürünleri Dışa Aktar");
@@ -225,7 +190,7 @@ namespace Tests
         [Fact]
         public void AutoSendSettingsUsersAndInformation()
         {
-            FormMain main = WithScale();
+            FormMain main = Ui.WithScale("127.0.0.1");
             Run("INSERT INTO Match(MatchName) VALUES ('Kasa')");
             string watched = Path.Combine(Path.GetTempPath(), "izle.txt");
             File.WriteAllText(watched, "");
