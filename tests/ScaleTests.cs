@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using ZallaDex;
@@ -47,12 +50,109 @@ namespace Tests
         }
 
         [Fact]
+        public void GroupJobsSendToEveryScaleOfTheGroup()
+        {
+            FormMain main = Ui.WithScale("127.0.0.1");
+            Ui.Click(main, "Terazi Ekle");
+            FormAddScale add = Ui.Open<FormAddScale>(main);
+            Ui.Type(add, "txtScaleName", "Kasa2");
+            Ui.Type(add, "txtScaleIP", "127.0.0.2");
+            Ui.Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
+            Ui.Press(add, "Kaydet");
+            if (Directory.Exists(Path.Combine(Ui.ScalesFolder, "127.0.0.2"))) Directory.Delete(Path.Combine(Ui.ScalesFolder, "127.0.0.2"), true);
+            Ui.AddProduct(main, "4", "2800444", "Şeftali", "18");
+
+            Ui.Click(main, "Seçili Gruba PLU Yükle");
+            Assert.Equal(2, File.ReadAllLines(Received("127.0.0.2", 0)).Length);
+            Assert.Equal(File.ReadAllText(Received("127.0.0.1", 0)), File.ReadAllText(Received("127.0.0.2", 0)));
+
+            Ui.Click(main, "Tuş Tanımlama");
+            Ui.Click(main, "Otomatik PLU Tanımla");
+            Ui.Click(main, "Tuş Bilgilerini Gruba Gönder");
+            Assert.Equal("4", File.ReadAllLines(Received("127.0.0.1", 3))[1].Split('\t')[3]);
+            Assert.Equal("0", File.ReadAllLines(Received("127.0.0.2", 3))[1].Split('\t')[3]);
+            Assert.Equal(225, File.ReadAllLines(Received("127.0.0.2", 3)).Length);
+        }
+
+        [Fact]
+        public void ManageScaleSendsChosenFilesAndAdvertisements()
+        {
+            FormMain main = Ui.WithScale("127.0.0.1");
+            Ui.Click(main, "Terazi İşlemleri");
+            FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
+            Ui.ClickRow(manage, 0);
+            Ui.FileToChoose = Path.Combine(Path.GetTempPath(), "elden.txt");
+            File.WriteAllText(Ui.FileToChoose, "ID\tItemCode\r\n9\t2800999\r\n");
+            Ui.Press(manage, "Dosyadan\r\nPLU Yükle");
+            Assert.Equal("9\t2800999", File.ReadAllLines(Received("127.0.0.1", 0))[1]);
+            Ui.Press(manage, "Dosyadan\r\nKısayol Yükle");
+            Assert.Equal("9\t2800999", File.ReadAllLines(Received("127.0.0.1", 3))[1]);
+
+            Ui.Press(manage, "Reklam Yükle");
+            AdsForm ads = Ui.Open<AdsForm>(main);
+            Ui.Type(ads, "txtAds", "Taze ekmek çıktı");
+            Ui.Press(ads, "Reklam Yükle");
+            Assert.Equal("Taze ekmek çıktı", File.ReadAllText(Received("127.0.0.1", (int)AdsForm.AdsDataType), Encoding.GetEncoding(1254)));
+        }
+
+        [Fact]
+        public void AChangedWatchedFileIsImportedAndSentByTheTimer()
+        {
+            FormMain main = Ui.WithScale("127.0.0.1");
+            Ui.DefineMatch(main);
+            string folder = Path.Combine(Path.GetTempPath(), "izlenen");
+            Directory.CreateDirectory(folder);
+            string watched = Path.Combine(folder, "urun.txt");
+            File.WriteAllText(watched, "");
+            Ui.Click(main, "Otomatik Veri Gönderme");
+            FormAuto auto = Ui.Open<FormAuto>(main);
+            Ui.Type(auto, "txtPath", watched);
+            Ui.Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
+            Ui.Get<CheckBox>(auto, "chkActive").Checked = true;
+            Ui.Press(auto, "Kaydet");
+
+            main = Ui.Start(false);
+            Ui.Pump(2500);
+            File.WriteAllText(watched, "2800001Elma      01250K\r\n", Encoding.GetEncoding(1254));
+            Ui.Pump(10000, () => File.Exists(Received("127.0.0.1", 0)));
+            Assert.StartsWith("1\t2800001\t28\t1\tElma\t\t\t012.50\t4\t", File.ReadAllLines(Received("127.0.0.1", 0))[1]);
+            Assert.NotNull(Ui.Item(main, "(127.0.0.1) Değişen ürünler teraziye aktarıldı."));
+        }
+
+        [DllImport("libc")] private static extern int dup(int fd);
+        [DllImport("libc")] private static extern int dup2(int fd, int to);
+
+        [Fact]
+        public void LabelDesignRunsTheLabelEditor()
+        {
+            FormMain main = Ui.Start();
+            string output = Path.Combine(Path.GetTempPath(), "editor.txt");
+            Console.Out.Flush();
+            int saved = dup(1);
+            using (FileStream fs = File.Create(output))
+            {
+                dup2(fs.SafeFileHandle.DangerousGetHandle().ToInt32(), 1);
+                Ui.Click(main, "Etiket Tasarla");
+                dup2(saved, 1);
+            }
+            Assert.Contains("Barcode (eltBarcode, lvM3Label)", File.ReadAllText(output));
+        }
+
+        [Fact]
         public void AScaleAwayFromThisMachineIsRefused()
         {
             FormMain main = Ui.WithScale("192.0.2.10");
             Ui.Click(main, "Tuş Tanımlama");
             Ui.Click(main, "Tuş Bilgilerini Yükle");
             Assert.Equal("Hata", Ui.Messages.Last());
+            Ui.Click(main, "Terazi İşlemleri");
+            FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
+            Ui.ClickRow(manage, 0);
+            Ui.FileToChoose = Path.Combine(Path.GetTempPath(), "elden.txt");
+            File.WriteAllText(Ui.FileToChoose, "ID\r\n");
+            Ui.Messages.Clear();
+            Ui.Press(manage, "Dosyadan\r\nPLU Yükle");
+            Assert.Equal(new[] { "Hata" }, Ui.Messages);
             Assert.False(Directory.Exists(Path.Combine(Ui.ScalesFolder, "192.0.2.10")));
         }
 

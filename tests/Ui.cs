@@ -75,6 +75,43 @@ namespace Tests
             form.Close();
         }
 
+        /// <summary>
+        /// Saves the match "Kasa" for lines like "2800001Elma      01250K": a 7-digit code, a
+        /// 10-character name, a price of 5 digits with 3 before the point, and K (kg) or A (piece).
+        /// </summary>
+        public static void DefineMatch(FormMain main)
+        {
+            Click(main, "PLU Eşleştir");
+            FormMatchPLU match = Open<FormMatchPLU>(main);
+            Type(match, "txtMatchName", "Kasa");
+            ((NumericUpDown)Get<Control>(match, "txtBarcodeLength")).Value = 7;
+            ((NumericUpDown)Get<Control>(match, "txtNameStart")).Value = 7;
+            ((NumericUpDown)Get<Control>(match, "txtNameLength")).Value = 10;
+            ((NumericUpDown)Get<Control>(match, "txtPriceStart")).Value = 17;
+            ((NumericUpDown)Get<Control>(match, "txtPriceLength")).Value = 5;
+            ((NumericUpDown)Get<Control>(match, "txtPriceComma")).Value = 3;
+            ((NumericUpDown)Get<Control>(match, "txtIsComma")).Value = 1;
+            ((NumericUpDown)Get<Control>(match, "txtWPStart")).Value = 22;
+            ((NumericUpDown)Get<Control>(match, "txtWPLength")).Value = 1;
+            Type(match, "txtWeight", "K");
+            Type(match, "txtPieces", "A");
+            Press(match, "Kaydet");
+            match.Close();
+        }
+
+        /// <summary>
+        /// Lets the window run, its timers included, until the condition holds or the time ends.
+        /// </summary>
+        public static void Pump(int milliseconds, Func<bool> until = null)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end && (until == null || !until()))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         public static string ScalesFolder
         {
             get { return Path.Combine(Application.StartupPath, "scales"); }
@@ -92,7 +129,8 @@ namespace Tests
                 }
                 else if (type.Contains("DialogForm"))
                 {
-                        All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = FileToChoose;
+                        Label name = All(f).OfType<Label>().First(l => l.Text.StartsWith("File name"));
+                    All(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => Math.Abs(c.Top - name.Top)).First().Text = FileToChoose;
                     All(f).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
                 }
             }

@@ -139,21 +139,7 @@ namespace Tests
         public void AMatchImportsAFixedColumnFileAndUpdatesOnTheSecondRun()
         {
             FormMain main = Ui.WithScale("127.0.0.1");
-            Ui.Click(main, "PLU Eşleştir");
-            FormMatchPLU match = Ui.Open<FormMatchPLU>(main);
-            Ui.Type(match, "txtMatchName", "Kasa");
-            ((NumericUpDown)Ui.Get<Control>(match, "txtBarcodeLength")).Value = 7;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtNameStart")).Value = 7;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtNameLength")).Value = 10;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtPriceStart")).Value = 17;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtPriceLength")).Value = 5;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtPriceComma")).Value = 3;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtIsComma")).Value = 1;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtWPStart")).Value = 22;
-            ((NumericUpDown)Ui.Get<Control>(match, "txtWPLength")).Value = 1;
-            Ui.Type(match, "txtWeight", "K");
-            Ui.Type(match, "txtPieces", "A");
-            Ui.Press(match, "Kaydet");
+            Ui.DefineMatch(main);
 
             string file = Path.Combine(Path.GetTempPath(), "urunler.txt");
             File.WriteAllText(file, "2800001Elma      01250K\r\n2900002Süt       00990A\r\n", Encoding.GetEncoding(1254));

@@ -988,7 +988,7 @@ namespace ZallaDex
         private void btnLabelDesign_ItemClick(object sender, ItemClickEventArgs e)
         {
             Process process = new Process();
-            process.StartInfo.FileName = Application.StartupPath + "\\LabelEditor\\labelApplication1.exe";
+            process.StartInfo.FileName = Path.Combine(Application.StartupPath, "LabelEditor", "labelApplication1.exe");
             process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
             process.Start();
             process.WaitForExit();
