@@ -54,7 +54,7 @@ namespace Tests
         {
             FormMain main = Ui.WithScale("127.0.0.1");
             Ui.Click(main, "Terazi Ekle");
-            FormAddScale add = Ui.Open<FormAddScale>(main);
+            FormAddScale add = Ui.Open<FormAddScale>();
             Ui.Type(add, "txtScaleName", "Kasa2");
             Ui.Type(add, "txtScaleIP", "127.0.0.2");
             Ui.Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
@@ -89,7 +89,7 @@ namespace Tests
             Assert.Equal("9\t2800999", File.ReadAllLines(Received("127.0.0.1", 3))[1]);
 
             Ui.Press(manage, "Reklam Yükle");
-            AdsForm ads = Ui.Open<AdsForm>(main);
+            AdsForm ads = Ui.Open<AdsForm>();
             Ui.Type(ads, "txtAds", "Taze ekmek çıktı");
             Ui.Press(ads, "Reklam Yükle");
             Assert.Equal("Taze ekmek çıktı", File.ReadAllText(Received("127.0.0.1", (int)AdsForm.AdsDataType), Encoding.GetEncoding(1254)));
@@ -105,7 +105,7 @@ namespace Tests
             string watched = Path.Combine(folder, "urun.txt");
             File.WriteAllText(watched, "");
             Ui.Click(main, "Otomatik Veri Gönderme");
-            FormAuto auto = Ui.Open<FormAuto>(main);
+            FormAuto auto = Ui.Open<FormAuto>();
             Ui.Type(auto, "txtPath", watched);
             Ui.Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
             Ui.Get<CheckBox>(auto, "chkActive").Checked = true;

@@ -46,12 +46,12 @@ namespace Tests
         {
             FormMain main = Start();
             Click(main, "Terazi Grubu Ekle");
-            FormScaleGroup groups = Open<FormScaleGroup>(main);
+            FormScaleGroup groups = Open<FormScaleGroup>();
             Type(groups, "txtGroupName", "Merkez");
             Press(groups, "Grup Ekle");
             groups.Close();
             Click(main, "Terazi Ekle");
-            FormAddScale add = Open<FormAddScale>(main);
+            FormAddScale add = Open<FormAddScale>();
             Type(add, "txtScaleName", "Kasa1");
             Type(add, "txtScaleIP", ip);
             Get<ComboBox>(add, "cpGroups").SelectedIndex = 0;
@@ -66,7 +66,7 @@ namespace Tests
         public static void AddProduct(FormMain main, string plu, string code, string name, string price)
         {
             Click(main, "Ürün Ekleme");
-            FormAddProduct form = Open<FormAddProduct>(main);
+            FormAddProduct form = Open<FormAddProduct>();
             Type(form, "txtPLU", plu);
             Type(form, "txtItemCode", code);
             Type(form, "txtName", name);
@@ -82,7 +82,7 @@ namespace Tests
         public static void DefineMatch(FormMain main)
         {
             Click(main, "PLU Eşleştir");
-            FormMatchPLU match = Open<FormMatchPLU>(main);
+            FormMatchPLU match = Open<FormMatchPLU>();
             Type(match, "txtMatchName", "Kasa");
             ((NumericUpDown)Get<Control>(match, "txtBarcodeLength")).Value = 7;
             ((NumericUpDown)Get<Control>(match, "txtNameStart")).Value = 7;
@@ -171,7 +171,7 @@ namespace Tests
             Application.DoEvents();
         }
 
-        public static T Open<T>(FormMain main) where T : Form
+        public static T Open<T>() where T : Form
         {
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Last();

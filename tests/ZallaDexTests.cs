@@ -53,14 +53,14 @@ namespace Tests
             Assert.Equal("Merkez", Value("SELECT GroupName FROM Groups G JOIN Scales S ON S.GroupID=G.GroupID"));
 
             Ui.Click(main, "Terazi Ekle");
-            FormAddScale add = Ui.Open<FormAddScale>(main);
+            FormAddScale add = Ui.Open<FormAddScale>();
             Ui.Type(add, "txtScaleName", "Kasa2");
             Ui.Press(add, "Kaydet");
             Assert.Equal("Hata", Ui.Messages.Last());
             Assert.Equal("1", Value("SELECT COUNT(*) FROM Scales"));
 
             Ui.Click(main, "Terazi Grubu Ekle");
-            FormScaleGroup groups = Ui.Open<FormScaleGroup>(main);
+            FormScaleGroup groups = Ui.Open<FormScaleGroup>();
             Ui.Type(groups, "txtGroupName", "Depo");
             Ui.Press(groups, "Grup Ekle");
             Assert.Equal(2, Ui.Rows(groups));
@@ -96,13 +96,13 @@ namespace Tests
             Assert.True(Ui.Item(main, "PLU Bilgilerini Yükle").Enabled);
             Assert.Equal("Elma|12.50|28|4|48|127", Value("SELECT Name1||'|'||Price||'|'||DepartmentID||'|'||UnitID||'|'||Flag1||'|'||Flag2 FROM Plu WHERE ScaleID=1 AND ID=5"));
             Ui.Click(main, "Ürün Ekleme");
-            FormAddProduct refused = Ui.Open<FormAddProduct>(main);
+            FormAddProduct refused = Ui.Open<FormAddProduct>();
             Ui.Type(refused, "txtPLU", "x");
             Ui.Press(refused, "Kaydet");
             Assert.Equal("Hata", Ui.Messages.Last());
 
             Ui.Click(main, "Ürün İşlemleri");
-            FormPLU plu = Ui.Open<FormPLU>(main);
+            FormPLU plu = Ui.Open<FormPLU>();
             Ui.ClickRow(plu, 0);
             Assert.Equal("Elma", Ui.Get<Control>(plu, "txtName").Text);
             Ui.Type(plu, "txtName", "Armut");
@@ -122,7 +122,7 @@ namespace Tests
             Ui.AddProduct(main, "8", "2800888", "Erik", "20");
             Ui.Click(main, "Tuş Tanımlama");
             Assert.True(Ui.Item(main, "Otomatik PLU Tanımla").Visible);
-            FormKeySettings keys = Ui.Open<FormKeySettings>(main);
+            FormKeySettings keys = Ui.Open<FormKeySettings>();
             Assert.Equal(224, Ui.Rows(keys));
             Ui.ClickRow(keys, 9);
             Ui.Type(keys, "txtKeyID", "8");
@@ -132,7 +132,7 @@ namespace Tests
             Ui.Click(main, "Otomatik PLU Tanımla");
             Assert.Equal("7|Kiraz,8|Erik", Value("SELECT group_concat(KeyID||'|'||KeyName) FROM Keys WHERE ScaleID=1 AND KeyNo<=2"));
             Ui.Click(main, "Kısayol Yazdır");
-            Assert.NotNull(Ui.Open<FormPrintKey>(main));
+            Assert.NotNull(Ui.Open<FormPrintKey>());
         }
 
         [Fact]
@@ -144,7 +144,7 @@ namespace Tests
             string file = Path.Combine(Path.GetTempPath(), "urunler.txt");
             File.WriteAllText(file, "2800001Elma      01250K\r\n2900002Süt       00990A\r\n", Encoding.GetEncoding(1254));
             Ui.Click(main, "Ürünleri İçe Aktar");
-            FormImport import = Ui.Open<FormImport>(main);
+            FormImport import = Ui.Open<FormImport>();
             Ui.Get<TextBox>(import, "txtFilePath").Text = file;
             Ui.ClickRow(import, 0);
             Ui.Press(import, "İçeri Aktarımı Başlat");
@@ -181,7 +181,7 @@ namespace Tests
             string watched = Path.Combine(Path.GetTempPath(), "izle.txt");
             File.WriteAllText(watched, "");
             Ui.Click(main, "Otomatik Veri Gönderme");
-            FormAuto auto = Ui.Open<FormAuto>(main);
+            FormAuto auto = Ui.Open<FormAuto>();
             Ui.Type(auto, "txtPath", watched);
             Ui.Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
             Ui.Get<CheckBox>(auto, "chkActive").Checked = true;
@@ -189,7 +189,7 @@ namespace Tests
             Assert.Equal("1|" + watched + "|" + Path.GetTempPath().TrimEnd('/') + "|Kasa", Value("SELECT IsActive||'|'||Path||'|'||Directory||'|'||MatchName FROM Time WHERE TimeID=1"));
 
             Ui.Click(main, "Kullanıcı Ayarları");
-            SetUsers users = Ui.Open<SetUsers>(main);
+            SetUsers users = Ui.Open<SetUsers>();
             Ui.Press(users, "Ekle");
             Assert.Equal("Hata", Ui.Messages.Last());
             Ui.Type(users, "txtUserName", "ayse");
@@ -201,10 +201,10 @@ namespace Tests
             Assert.Equal("0", Value("SELECT COUNT(*) FROM Users"));
 
             Ui.Click(main, "Hakkımızda");
-            string about = Ui.Get<Control>(Ui.Open<FormAbout>(main), "lblInfo").Text;
+            string about = Ui.Get<Control>(Ui.Open<FormAbout>(), "lblInfo").Text;
             Assert.Contains("1.0.0", about);
             Ui.Click(main, "Program Bilgileri");
-            Assert.Contains(SQLiteServices.DatabaseFile, Ui.Get<Control>(Ui.Open<FormProgramInf>(main), "lblInfo").Text);
+            Assert.Contains(SQLiteServices.DatabaseFile, Ui.Get<Control>(Ui.Open<FormProgramInf>(), "lblInfo").Text);
         }
     }
 }

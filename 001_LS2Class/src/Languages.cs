@@ -122,6 +122,11 @@ namespace LS2.Class
 
     public class devices : List<device>
     {
+        private static int Number(DataRow r, string column)
+        {
+            return r[column] is DBNull ? 0 : Convert.ToInt32(r[column]);
+        }
+
         /// <summary>
         /// Replaces the list with the rows of the first table; a null column reads as 0 or "".
         /// </summary>
@@ -131,16 +136,16 @@ namespace LS2.Class
             foreach (DataRow r in ds.Tables[0].Rows)
             {
                 device d = new device();
-                d.machineid = Convert.ToInt32(r["machineid"] is DBNull ? 0 : r["machineid"]);
+                d.machineid = Number(r, "machineid");
                 d.host = r["host"].ToString();
-                d.port = Convert.ToInt32(r["port"] is DBNull ? 0 : r["port"]);
-                d.baudrate = Convert.ToInt32(r["baudrate"] is DBNull ? 0 : r["baudrate"]);
+                d.port = Number(r, "port");
+                d.baudrate = Number(r, "baudrate");
                 d.comname = r["comname"].ToString();
-                d.mode = (deviceoption)Convert.ToInt32(r["mode"] is DBNull ? 0 : r["mode"]);
+                d.mode = (deviceoption)Number(r, "mode");
                 d.Nickname = r["Nickname"].ToString();
-                d.DeviceID = Convert.ToInt32(r["DeviceID"] is DBNull ? 0 : r["DeviceID"]);
-                d.State = (devicestatusoption)Convert.ToInt32(r["State"] is DBNull ? 0 : r["State"]);
-                d.ProtocolType = Convert.ToInt32(r["ProtocolType"] is DBNull ? 0 : r["ProtocolType"]);
+                d.DeviceID = Number(r, "DeviceID");
+                d.State = (devicestatusoption)Number(r, "State");
+                d.ProtocolType = Number(r, "ProtocolType");
                 Add(d);
             }
         }
