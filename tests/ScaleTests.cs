@@ -41,6 +41,7 @@ namespace Tests
 
             Ui.Click(main, "Kısayol Atamalarını Sil");
             Assert.Single(File.ReadAllLines(Received("127.0.0.1", 3)));
+            Assert.Equal("224", ZallaDexTests.Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=1 AND KeyID=0 AND KeyName=''"));
 
             Ui.Click(main, "Terazi İşlemleri");
             FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
@@ -87,6 +88,9 @@ namespace Tests
             Assert.Equal("9\t2800999", File.ReadAllLines(Received("127.0.0.1", 0))[1]);
             Ui.Press(manage, "Dosyadan\r\nKısayol Yükle");
             Assert.Equal("9\t2800999", File.ReadAllLines(Received("127.0.0.1", 3))[1]);
+            Ui.Press(manage, "Kısayol Sil");
+            Assert.Single(File.ReadAllLines(Received("127.0.0.1", 3)));
+            Assert.Equal("0", ZallaDexTests.Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=1 AND (KeyID<>0 OR KeyName<>'')"));
 
             Ui.Press(manage, "Reklam Yükle");
             AdsForm ads = Ui.Open<AdsForm>();

@@ -11,7 +11,7 @@ namespace Tests
 {
     public class ZallaDexTests
     {
-        private static string Value(string sql)
+        internal static string Value(string sql)
         {
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + SQLiteServices.DatabaseFile))
             {
