@@ -178,6 +178,10 @@ namespace Tests
             Assert.Equal(day.Date, Unpack(DataType.dtDATE, new byte[] { 0x24, 0x12, 0x13 }, 0));
             Assert.Equal(new byte[] { 0x14, 0x05 }, Pack(DataType.dtTIME, day, 2, 0));
             Assert.Equal(new byte[] { 0x20, 0x24, 0x12, 0x13, 0x14, 0x05 }, Pack(DataType.dtDATETIME, day, 6, 0));
+            DateTime stamp = new DateTime(2031, 7, 9, 21, 47, 0);
+            Assert.Equal(new byte[] { 0x31, 0x07, 0x09, 0x21, 0x47 }, Pack(DataType.dtDATETIME, stamp, 5, 0));
+            Assert.Equal(stamp, Unpack(DataType.dtDATETIME, Pack(DataType.dtDATETIME, stamp, 5, 0), 0));
+            Assert.Equal(stamp, Unpack(DataType.dtDATETIME, Pack(DataType.dtDATETIME, stamp, 6, 0), 0));
             DateTime time = (DateTime)Unpack(DataType.dtTIME, new byte[] { 0x14, 0x05 }, 0);
             Assert.Equal(new[] { 14, 5, 0 }, new[] { time.Hour, time.Minute, time.Second });
         }

@@ -42,12 +42,6 @@ namespace Tests
             Ui.Click(main, "Kısayol Atamalarını Sil");
             Assert.Single(File.ReadAllLines(Received("127.0.0.1", 3)));
             Assert.Equal("224", ZallaDexTests.Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=1 AND KeyID=0 AND KeyName=''"));
-
-            Ui.Click(main, "Terazi İşlemleri");
-            FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
-            Ui.ClickRow(manage, 0);
-            Ui.Press(manage, "PLU Sil");
-            Assert.False(File.Exists(Received("127.0.0.1", 0)));
         }
 
         [Fact]
@@ -73,6 +67,13 @@ namespace Tests
             Assert.Equal("4", File.ReadAllLines(Received("127.0.0.1", 3))[1].Split('\t')[3]);
             Assert.Equal("0", File.ReadAllLines(Received("127.0.0.2", 3))[1].Split('\t')[3]);
             Assert.Equal(225, File.ReadAllLines(Received("127.0.0.2", 3)).Length);
+
+            Ui.Click(main, "Terazi İşlemleri");
+            FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
+            Ui.ClickRow(manage, 1);
+            Ui.Press(manage, "PLU Sil");
+            Assert.False(File.Exists(Received("127.0.0.2", 0)));
+            Assert.True(File.Exists(Received("127.0.0.1", 0)));
         }
 
         [Fact]

@@ -84,6 +84,9 @@ namespace Tests
             Ui.Press(manage, "Sil");
             Assert.Equal("1,3", Value("SELECT group_concat(ScaleID) FROM Scales"));
             Assert.Equal("0", Value("SELECT COUNT(*) FROM Keys WHERE ScaleID=2"));
+            Ui.ClickRow(manage, 1);
+            Assert.Equal("127.0.0.3", Ui.Get<Control>(manage, "txtScaleIP").Text);
+            Assert.Equal("Merkez", Ui.Get<ComboBox>(manage, "cpGroups").Text);
             Ui.Press(manage, "Tümünü Sil");
             Assert.Equal("1", Value("SELECT group_concat(ScaleID) FROM Scales"));
         }
@@ -140,6 +143,13 @@ namespace Tests
         {
             FormMain main = Ui.WithScale("127.0.0.1");
             Ui.DefineMatch(main);
+            Ui.Click(main, "PLU Eşleştir");
+            FormMatchPLU refused = Ui.Open<FormMatchPLU>();
+            Ui.Type(refused, "txtMatchName", "Hatalı");
+            Ui.Type(refused, "txtPluLength", "beş");
+            Ui.Press(refused, "Kaydet");
+            Assert.Equal("Hata", Ui.Messages.Last());
+            Assert.Equal("Kasa", Value("SELECT group_concat(MatchName) FROM Match"));
 
             string file = Path.Combine(Path.GetTempPath(), "urunler.txt");
             File.WriteAllText(file, "2800001Elma      01250K\r\n2900002Süt       00990A\r\n", Encoding.GetEncoding(1254));

@@ -250,14 +250,19 @@ namespace LS2.Class {
                 Convert.ToInt32(tmp1, 10), Convert.ToInt32(tmp2, 10), 0);
             return true;
         }
+        /// <summary>
+        /// Reads back what DataToBufferDateTime writes: with count 6 the century byte comes first,
+        /// with count 5 the year is 2000 or later.
+        /// </summary>
         private bool DataBufferDateTime(ref DateTime value, byte[] Buf, int offset, int count) {
+            int century = count == 6 ? Convert.ToInt32(Convert.ToString(Buf[offset++], 16), 10) : 20;
             string tmp1 = Convert.ToString(Buf[offset], 16);
             string tmp2 = Convert.ToString(Buf[offset + 1], 16);
             string tmp3 = Convert.ToString(Buf[offset + 2], 16);
             string tmp4 = Convert.ToString(Buf[offset + 3], 16);
             string tmp5 = Convert.ToString(Buf[offset + 4], 16);
 
-            value = new DateTime(Convert.ToInt32(tmp1, 10), Convert.ToInt32(tmp2, 10), Convert.ToInt32(tmp3, 10),
+            value = new DateTime(century * 100 + Convert.ToInt32(tmp1, 10), Convert.ToInt32(tmp2, 10), Convert.ToInt32(tmp3, 10),
                 Convert.ToInt32(tmp4, 10), Convert.ToInt32(tmp5, 10), 0);
             return true;
         }
@@ -314,7 +319,7 @@ namespace LS2.Class {
                             break;
                         case DataType.dtDATETIME: {
                                 DateTime nvalue = new DateTime(2000, 0x0C, 30);
-                                if (DataBufferTime(ref nvalue, buf, offset, count)) {
+                                if (DataBufferDateTime(ref nvalue, buf, offset, count)) {
                                     value = nvalue;
                                     return true;
                                 }

@@ -216,7 +216,7 @@ namespace ZallaDex
                 MessageBox.Show("Terazi Başarıyla Kaydedildi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 DataTable table = new DataTable();
-                var query = services.returnQuery("SELECT ScaleName,ScaleIP,IsActive,GroupID FROM Scales");
+                var query = services.returnQuery("SELECT ScaleID,ScaleName,ScaleIP,IsActive,GroupName FROM Scales S INNER JOIN Groups G ON S.GroupID=G.GroupID");
                 table.Load(query);
                 gridControl1.DataSource = table;
                 query.Close();
@@ -255,7 +255,7 @@ namespace ZallaDex
 
 
                 DataTable table = new DataTable();
-                var query = services.returnQuery("SELECT ScaleName,ScaleIP,IsActive,GroupID FROM Scales");
+                var query = services.returnQuery("SELECT ScaleID,ScaleName,ScaleIP,IsActive,GroupName FROM Scales S INNER JOIN Groups G ON S.GroupID=G.GroupID");
                 table.Load(query);
                 gridControl1.DataSource = table;
                 query.Close();
@@ -279,7 +279,7 @@ namespace ZallaDex
 
 
                 DataTable table = new DataTable();
-                var query = services.returnQuery("SELECT ScaleName,ScaleIP,IsActive,GroupID FROM Scales");
+                var query = services.returnQuery("SELECT ScaleID,ScaleName,ScaleIP,IsActive,GroupName FROM Scales S INNER JOIN Groups G ON S.GroupID=G.GroupID");
                 table.Load(query);
                 gridControl1.DataSource = table;
                 query.Close();
@@ -333,7 +333,7 @@ namespace ZallaDex
                 if (!File.Exists(fname))
                     return;
 
-                uint IP = MakeHostToDWord(FormMain.scaleIP);
+                uint IP = MakeHostToDWord(txtScaleIP.Text.Trim());
                 TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
 
 

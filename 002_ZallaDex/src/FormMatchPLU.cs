@@ -12,7 +12,7 @@ namespace ZallaDex
     public class FormMatchPLU : Form
     {
         /// <summary>
-        /// The Match columns edited here, with their captions; the first ones are numbers.
+        /// The Match columns edited here, with their captions; the first ones are whole numbers, typed as text.
         /// </summary>
         static readonly string[][] fields =
         {
@@ -49,6 +49,17 @@ namespace ZallaDex
                 MessageBox.Show("Lütfen eşleştirme adını giriniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            int[] values = new int[numbers];
+            for (int i = 0; i < numbers; i++)
+            {
+                uint n;
+                if (!uint.TryParse(editors[fields[i][0]].Text.Trim(), out n))
+                {
+                    MessageBox.Show("Lütfen " + fields[i][1] + " için bir sayı giriniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                values[i] = (int)n;
+            }
             List<string> names = new List<string>();
             foreach (string[] f in fields) names.Add(f[0]);
             services.execQuery("INSERT OR REPLACE INTO Match(MatchName," + string.Join(",", names) + ") VALUES (@MatchName,@" + string.Join(",@", names) + ")");
@@ -56,7 +67,7 @@ namespace ZallaDex
             for (int i = 0; i < fields.Length; i++)
             {
                 Control c = editors[fields[i][0]];
-                services.addParameter("@" + fields[i][0], i < numbers ? (object)(int)((NumericUpDown)c).Value : c.Text.Trim());
+                services.addParameter("@" + fields[i][0], i < numbers ? (object)values[i] : c.Text.Trim());
             }
             services.execute();
             services.ConnectionClose();
@@ -78,7 +89,7 @@ namespace ZallaDex
             for (int i = 0; i < fields.Length; i++)
             {
                 int x = 20 + (i % 2) * 380, y = 60 + (i / 2) * 28;
-                Control editor = i < numbers ? (Control)new NumericUpDown { Maximum = 1000 } : new DevExpress.XtraEditors.TextEdit();
+                Control editor = new DevExpress.XtraEditors.TextEdit { Text = i < numbers ? "0" : "" };
                 editor.Name = "txt" + fields[i][0];
                 editor.Location = new Point(x + 150, y - 3);
                 editor.Size = new Size(200, 20);
@@ -86,8 +97,6 @@ namespace ZallaDex
                 this.groupControl1.Controls.Add(new DevExpress.XtraEditors.LabelControl { Text = fields[i][1], Location = new Point(x, y) });
                 this.groupControl1.Controls.Add(editor);
             }
-            ((NumericUpDown)editors["IsComma"]).Maximum = 2;
-            ((NumericUpDown)editors["IsHeader"]).Maximum = 1;
             editors["BarcodeType"].Text = "7";
             editors["BarcodeType2"].Text = "9";
             editors["SKTValue"].Text = "0";
