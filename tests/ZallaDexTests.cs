@@ -135,7 +135,20 @@ namespace Tests
             Ui.Click(main, "Otomatik PLU Tanımla");
             Assert.Equal("7|Kiraz,8|Erik", Value("SELECT group_concat(KeyID||'|'||KeyName) FROM Keys WHERE ScaleID=1 AND KeyNo<=2"));
             Ui.Click(main, "Kısayol Yazdır");
-            Assert.NotNull(Ui.Open<FormPrintKey>());
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string[] before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs) : new string[0];
+            Ui.Press(Ui.Open<FormPrintKey>(), "Yazdır");
+            string text = "";
+            Ui.Pump(30000, () =>
+            {
+                string pdf = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").Except(before).FirstOrDefault() : null;
+                if (pdf == null) return false;
+                System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text.Contains("Kiraz");
+            });
+            Assert.Matches(@"\n\s*1\s+7\s+Kiraz", text);
         }
 
         [Fact]

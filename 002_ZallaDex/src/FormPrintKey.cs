@@ -69,7 +69,8 @@ namespace ZallaDex
             this.btnPrint.Dock = DockStyle.Top;
             this.btnPrint.Size = new Size(103, 39);
             this.btnPrint.Text = "Yazdır";
-            this.btnPrint.Click += (s, e) => printDocument1.Print();
+            // Under Mono, Print() after the preview rendered the document sends nothing without this.
+            this.btnPrint.Click += (s, e) => { printDocument1.PrintController = new StandardPrintController(); printDocument1.Print(); };
             this.ClientSize = new Size(600, 700);
             this.Controls.Add(this.printPreviewControl1);
             this.Controls.Add(this.btnPrint);
