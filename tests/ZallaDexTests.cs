@@ -45,6 +45,52 @@ namespace Tests
             Assert.Equal("Merkez", Ui.Item(main, "Merkez").Text);
         }
 
+        private static System.Drawing.Bitmap Shot(Control control)
+        {
+            System.Drawing.Rectangle r = System.Drawing.Rectangle.Intersect(control.RectangleToScreen(control.ClientRectangle), Screen.PrimaryScreen.Bounds);
+            System.Drawing.Bitmap shot = new System.Drawing.Bitmap(r.Width, r.Height);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot)) g.CopyFromScreen(r.Location, System.Drawing.Point.Empty, r.Size);
+            return shot;
+        }
+
+        /// <summary>
+        /// Minimised, the window hides in the tray; the tray icon's double-click brings it back.
+        /// Only under a window manager (openbox, started here) does minimising hide the window.
+        /// </summary>
+        [Fact]
+        public void RestoredFromTheTrayTheRibbonIsShownAndAnswersTheMouse()
+        {
+            System.Diagnostics.Process wm = System.Diagnostics.Process.Start("openbox");
+            try { Restore(); } finally { if (!wm.HasExited) wm.Kill(); }
+        }
+
+        private static void Restore()
+        {
+            FormMain main = Ui.Start();
+            Ui.Pump(1000);
+            Control ribbon = Ui.All(main).OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().First();
+            main.Location = System.Drawing.Point.Empty;
+            Ui.Pump(1000);
+            System.Drawing.Bitmap before = Shot(ribbon);
+            main.WindowState = FormWindowState.Minimized;
+            Ui.Pump(1000);
+            NotifyIcon tray = (NotifyIcon)typeof(FormMain).GetField("notify_Icon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+            typeof(NotifyIcon).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tray, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+            Ui.Pump(1000);
+            System.Drawing.Bitmap after = Shot(ribbon);
+            int differ = 0;
+            for (int x = 0; x < before.Width; x++)
+                for (int y = 0; y < before.Height; y++)
+                    if (before.GetPixel(x, y) != after.GetPixel(x, y)) differ++;
+            Assert.Equal(0, differ);
+
+            ToolStripItem item = Ui.Item(main, "Terazi Grubu Ekle");
+            System.Drawing.Point at = item.Owner.PointToScreen(new System.Drawing.Point(item.Bounds.X + 10, item.Bounds.Y + 10));
+            System.Diagnostics.Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " click 1").WaitForExit();
+            Ui.Pump(3000, () => Application.OpenForms.OfType<FormScaleGroup>().Any(f => f.Visible));
+            Assert.Contains(Application.OpenForms.OfType<FormScaleGroup>(), f => f.Visible);
+        }
+
         [Fact]
         public void ScaleGroupsAndScalesAreAddedAndRefused()
         {

@@ -286,5 +286,17 @@ namespace DevExpress.XtraBars.Ribbon
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
+
+        /// <summary>
+        /// Under Mono, Show() on a hidden minimised form raises Resize while it is still
+        /// minimised; a handler that hides it there leaves Visible false although restoring shows
+        /// the window again, and its ribbon, status bar and MDI children then stay blank. Once
+        /// restored, the form is marked visible again, as it is on Windows.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (WindowState != FormWindowState.Minimized && !Visible && IsHandleCreated) Visible = true;
+        }
     }
 }
