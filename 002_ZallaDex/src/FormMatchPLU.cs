@@ -12,7 +12,8 @@ namespace ZallaDex
     public class FormMatchPLU : Form
     {
         /// <summary>
-        /// The Match columns edited here, with their captions; the first ones are whole numbers, typed as text.
+        /// The Match columns edited here, with their captions; the first ones are whole numbers,
+        /// typed as text.
         /// </summary>
         static readonly string[][] fields =
         {
