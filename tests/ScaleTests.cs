@@ -109,12 +109,7 @@ namespace Tests
             Directory.CreateDirectory(folder);
             string watched = Path.Combine(folder, "urun.txt");
             File.WriteAllText(watched, "");
-            Ui.Click(main, "Otomatik Veri Gönderme");
-            FormAuto auto = Ui.Open<FormAuto>();
-            Ui.Type(auto, "txtPath", watched);
-            Ui.Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
-            Ui.Get<CheckBox>(auto, "chkActive").Checked = true;
-            Ui.Press(auto, "Kaydet");
+            Ui.AutoSend(main, watched);
 
             main = Ui.Start(false);
             Ui.Pump(2500);

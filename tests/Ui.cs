@@ -100,6 +100,19 @@ namespace Tests
         }
 
         /// <summary>
+        /// Turns on the automatic send of this watched file with the first match.
+        /// </summary>
+        public static void AutoSend(FormMain main, string watched)
+        {
+            Click(main, "Otomatik Veri Gönderme");
+            FormAuto auto = Open<FormAuto>();
+            Type(auto, "txtPath", watched);
+            Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
+            Get<CheckBox>(auto, "chkActive").Checked = true;
+            Press(auto, "Kaydet");
+        }
+
+        /// <summary>
         /// Lets the window run, its timers included, until the condition holds or the time ends.
         /// </summary>
         public static void Pump(int milliseconds, Func<bool> until = null)

@@ -249,12 +249,7 @@ namespace Tests
             Run("INSERT INTO Match(MatchName) VALUES ('Kasa')");
             string watched = Path.Combine(Path.GetTempPath(), "izle.txt");
             File.WriteAllText(watched, "");
-            Ui.Click(main, "Otomatik Veri Gönderme");
-            FormAuto auto = Ui.Open<FormAuto>();
-            Ui.Type(auto, "txtPath", watched);
-            Ui.Get<ComboBox>(auto, "cbMatch").SelectedIndex = 0;
-            Ui.Get<CheckBox>(auto, "chkActive").Checked = true;
-            Ui.Press(auto, "Kaydet");
+            Ui.AutoSend(main, watched);
             Assert.Equal("1|" + watched + "|" + Path.GetTempPath().TrimEnd('/') + "|Kasa", Value("SELECT IsActive||'|'||Path||'|'||Directory||'|'||MatchName FROM Time WHERE TimeID=1"));
 
             Ui.Click(main, "Kullanıcı Ayarları");
