@@ -196,49 +196,48 @@ namespace LS2.Class
             inifiles cfgini = new inifiles(Application.StartupPath + @"\ini\label.ini"); 
             items = Add(ElementLabelType.eltBarcode, "Code", 4, 0);
             item = items.Add(1000, 0, 0, "", "", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, false);
-            // Each switch is read with an empty default, and Convert.ToInt32 turns an empty string
-            // into 0, so a missing key leaves the field out. Text that is not an integer throws,
-            // and the constructor fails.
-            int  Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode","Barcode0",""));
+            // Each switch is read with the default "0", so a missing key leaves the field out. Text
+            // that is not an integer throws, and the constructor fails.
+            int  Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode","Barcode0","0"));
             if (Myholdelement == 1)
             item = items.Add(1001, 1, 1, "Barcode(1)", "2010011000900000", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode1", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode1", "0"));
             if (Myholdelement == 1)
             item = items.Add(1002, 1, 2, "Barcode(2)", "2010011000900000", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode2", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode2", "0"));
             if (Myholdelement == 1)
             item = items.Add(1003, 1, 3, "PCode", "AS11332652", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true); 
             
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode3", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode3", "0"));
             if (Myholdelement == 1)
             item = items.Add(1004, 1, 4, "LFCode", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode4", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode4", "0"));
             if (Myholdelement == 1)
             item = items.Add(1005, 1, 5, "Code", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode5", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode5", "0"));
             if (Myholdelement == 1)
             item = items.Add(1010, 1, 10, "SaleMessage", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode6", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode6", "0"));
             if (Myholdelement == 1)
             item = items.Add(1009, 1, 9, "Ingredients", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode7", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode7", "0"));
             if (Myholdelement == 1)
             item = items.Add(1013, 1, 13, "NOTE3", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
-            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode8", ""));
+            Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode8", "0"));
             if (Myholdelement == 1)
             item = items.Add(1014, 1, 14, "NOTE4", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
 
             // When the language id is 4, Barcode9 is never read, so its setting has no effect.
             if (Pub.CurrentlyLanguageId != 4)
             {
-                Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode9", ""));
+                Myholdelement = Convert.ToInt32(cfgini.IniReadValue("Barcode", "Barcode9", "0"));
                 if (Myholdelement == 1)
                 item = items.Add(1017, 1, 17, "Advertisement", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL, true);
             }
@@ -247,19 +246,19 @@ namespace LS2.Class
             items = Add(ElementLabelType.eltWeight, "Weight", 4, 0);
             // This opens the same file again; each group below does the same with its own section.
             inifiles cfgiti = new inifiles(Application.StartupPath + @"\ini\label.ini"); 
-            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight0", ""));
+            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight0", "0"));
             if (Myholdelement == 1)
             items.Add(2001, 2, 1, "Weight", "9999.99999kg", 0, ppbar1.IndexOf(ElementLabelType.eltWeight)); 
-            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight1", ""));
+            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight1", "0"));
             if (Myholdelement == 1)
             items.Add(2002, 2, 2, "Tare", "9999999.99999kg", 0, ppbar1.IndexOf(ElementLabelType.eltWeight));
-            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight2", ""));
+            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight2", "0"));
             if (Myholdelement == 1) 
             items.Add(2003, 2, 3, "Ice content", "9999999.99999kg", 0, ppbar1.IndexOf(ElementLabelType.eltWeight));
-            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight3", ""));
+            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight3", "0"));
             if (Myholdelement == 1) 
             items.Add(2004, 2, 4, "Ice content Net weight", "9999999.99999kg", 0, ppbar1.IndexOf(ElementLabelType.eltWeight));
-            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight4", ""));
+            Myholdelement = Convert.ToInt32(cfgiti.IniReadValue("Weight", "Weight4", "0"));
             if (Myholdelement == 1) 
             items.Add(2005, 2, 5, "Gross Weight", "9999999.99999kg", 0, ppbar1.IndexOf(ElementLabelType.eltWeight));
 
@@ -268,16 +267,16 @@ namespace LS2.Class
             //金额
             items = Add(ElementLabelType.eltPrice, "Price", 4, 0);
             inifiles cfgitii = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price0", ""));
+            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price0", "0"));
             if (Myholdelement == 1)
             items.Add(3001, 3, 1, "Price", "9999999.999999/kg", 0, ppbar1.IndexOf(ElementLabelType.eltPrice));
-            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price1", ""));
+            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price1", "0"));
             if (Myholdelement == 1)
             items.Add(3002, 3, 2, "Total price", "9999999.9999", 0, ppbar1.IndexOf(ElementLabelType.eltPrice));
-            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price2", ""));
+            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price2", "0"));
             if (Myholdelement == 1) 
 	        items.Add(3003, 3, 3, "Non-discout price", "9999999.9999/kg", 0, ppbar1.IndexOf(ElementLabelType.eltPrice));
-            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price3", ""));
+            Myholdelement = Convert.ToInt32(cfgitii.IniReadValue("Price", "Price3", "0"));
             if (Myholdelement == 1) 
             items.Add(3004, 3, 4, "Total non-discout price", "9999999.9999/kg", 0, ppbar1.IndexOf(ElementLabelType.eltPrice)); 
             // The tax fields are added without a switch for every language except 4. Packing price
@@ -296,25 +295,25 @@ namespace LS2.Class
             //日期
             items = Add(ElementLabelType.eltDate, "Date", 5, 0);
             inifiles cfgitiii = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date0", ""));
+            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date0", "0"));
             if (Myholdelement == 1)
             items.Add(4001, 4, 1, "Produce date", "YYYY-MM-DD", 0, ppbar1.IndexOf(ElementLabelType.eltDate));
             // The keys are read in the order Date0, 2, 3, 4, 1, 5, so Sale date (4002) comes after
             // Term of validity (4005) in the group. Captions follow the order fields are added,
             // not their Ids.
-            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date2", ""));
+            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date2", "0"));
             if (Myholdelement == 1)
             items.Add(4003, 4, 3, "Package date", "YYYY-MM-DD", 0, ppbar1.IndexOf(ElementLabelType.eltDate));
-            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date3", ""));
+            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date3", "0"));
             if (Myholdelement == 1) 
 	        items.Add(4004, 4, 4, "Antistaling agent date", "YYYY-MM-DD", 0, ppbar1.IndexOf(ElementLabelType.eltDate));
-            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date4", ""));
+            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date4", "0"));
             if (Myholdelement == 1) 
 	        items.Add(4005, 4, 5, "Term of validity)", "YYYY-MM-DD", 0, ppbar1.IndexOf(ElementLabelType.eltDate));
-            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date1", ""));
+            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date1", "0"));
             if (Myholdelement == 1) 
 	        items.Add(4002, 4, 2, "Sale date", "YYYY-MM-DD", 0, ppbar1.IndexOf(ElementLabelType.eltDate));
-            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date5", ""));
+            Myholdelement = Convert.ToInt32(cfgitiii.IniReadValue("Date", "Date5", "0"));
             if (Myholdelement == 1) 
             items.Add(4006, 4, 6, "Current date", "YYYY-MM-DD", 0, ppbar1.IndexOf(ElementLabelType.eltDate));
 
@@ -325,24 +324,24 @@ namespace LS2.Class
             //时间
             items = Add(ElementLabelType.eltTime, "Time", 5, 0);
             inifiles cfgitv = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time0", ""));
+            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time0", "0"));
             if (Myholdelement == 1)
             items.Add(5001, 5, 1, "Produce time", "hh: mm: ss", 0, ppbar1.IndexOf(ElementLabelType.eltTime));
             // As with the dates, Time1 is read after Time4, so Sale time (5002) sits after Quality
             // time (5005).
-            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time2", ""));
+            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time2", "0"));
             if (Myholdelement == 1) 
 	        items.Add(5003, 5, 3, "Package time", "hh: mm: ss", 0, ppbar1.IndexOf(ElementLabelType.eltTime));
-            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time3", ""));
+            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time3", "0"));
             if (Myholdelement == 1) 
 	        items.Add(5004, 5, 4, "Antistaling agent time", "hh: mm: ss", 0, ppbar1.IndexOf(ElementLabelType.eltTime));
-            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time4", ""));
+            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time4", "0"));
             if (Myholdelement == 1) 
 	        items.Add(5005, 5, 5, "Quality time", "hh: mm : ss", 0, ppbar1.IndexOf(ElementLabelType.eltTime));
-            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time1", ""));
+            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time1", "0"));
             if (Myholdelement == 1)
             items.Add(5002, 5, 2, "Sale time", "hh: mm: ss", 0, ppbar1.IndexOf(ElementLabelType.eltTime));
-            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time5", ""));
+            Myholdelement = Convert.ToInt32(cfgitv.IniReadValue("Time", "Time5", "0"));
             if (Myholdelement == 1)
             items.Add(5006, 5, 6, "Current time", "hh: mm: ss", 0, ppbar1.IndexOf(ElementLabelType.eltTime)); 
 
@@ -351,29 +350,29 @@ namespace LS2.Class
             //数字
             items = Add(ElementLabelType.eltNumber, "Number", 5, 0);
             inifiles cfgv = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number0", ""));
+            Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number0", "0"));
             if (Myholdelement == 1) 
 	        items.Add(6001, 6, 1, "Antistaling agent day", "5/Day", 0, ppbar1.IndexOf(ElementLabelType.eltNumber));  
-            Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number1", ""));
+            Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number1", "0"));
             if (Myholdelement == 1) 
 	        items.Add(6002, 6, 2, "Quality day", "5/Day", 0, ppbar1.IndexOf(ElementLabelType.eltNumber)); 
-            Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number2", ""));
+            Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number2", "0"));
             if (Myholdelement == 1) 
             items.Add(6003, 6, 3, "Label No.", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltNumber));
             // Online sell status exists only when the language id is 0, and Department and Divide
             // Group Number only when it is not 4.
             if (Pub.CurrentlyLanguageId == 0)
             {
-                Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number3", ""));
+                Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number3", "0"));
                 if (Myholdelement == 1) 
 	            items.Add(6004, 6, 4, "Online sell status", "1", 0, ppbar1.IndexOf(ElementLabelType.eltNumber));
             }
             if (Pub.CurrentlyLanguageId != 4)
             {
-                Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number4", ""));
+                Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number4", "0"));
                 if (Myholdelement == 1) 
                 items.Add(6005, 6, 5, "Department", "12", 0, ppbar1.IndexOf(ElementLabelType.eltNumber));
-                Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number5", ""));
+                Myholdelement = Convert.ToInt32(cfgv.IniReadValue("Number", "Number5", "0"));
                 if (Myholdelement == 1) 
                 items.Add(6006, 6, 6, "Divide Group Number", "123", 0, ppbar1.IndexOf(ElementLabelType.eltNumber));
             }
@@ -381,67 +380,67 @@ namespace LS2.Class
             //文本
             items = Add(ElementLabelType.eltText, "Text", 6, 0);
             inifiles cfg = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text0", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text0", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7001, 7, 1, "Name(1)", "PLU Name1", 0, ppbar1.IndexOf(ElementLabelType.eltText)); 
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text1", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text1", "0"));
             if (Myholdelement == 1)
 	        items.Add(7002, 7, 2, "Name(2)", "PLU Name2", 0, ppbar1.IndexOf(ElementLabelType.eltText)); 
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text2", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text2", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7003, 7, 3, "Name(3)", "PLU Name3", 0, ppbar1.IndexOf(ElementLabelType.eltText));
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text3", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text3", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7004, 7, 4, "Sale message", "Note1", 0, ppbar1.IndexOf(ElementLabelType.eltText));
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text4", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text4", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7005, 7, 5, "Material message", "Note2", 0, ppbar1.IndexOf(ElementLabelType.eltText));
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text5", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text5", "0"));
             // Text5 and Text6 map to Ids 7039 and 7043 with index 42 and 46, so Id minus 7000 does
             // not always equal the index.
             if (Myholdelement == 1) 
 	        items.Add(7039, 7, 42, "Nutrition information", "Note3", 0, ppbar1.IndexOf(ElementLabelType.eltText));//营养信息
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text6", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text6", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7043, 7, 46, "NOTE4", "Note4", 0, ppbar1.IndexOf(ElementLabelType.eltText));
             if (Pub.CurrentlyLanguageId == 0) 
             {
-                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text7", ""));
+                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text7", "0"));
                 // Ids 7006 and 7007 reuse index 4 and 5, the same as 7004 and 7005. Only the Id
                 // tells these fields apart.
                 if (Myholdelement == 1) 
 	            items.Add(7006, 7, 4, "Sale message", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
-                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text8", ""));
+                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text8", "0"));
                 if (Myholdelement == 1) 
 	            items.Add(7007, 7, 5, "Material message", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
             }
             if (Pub.CurrentlyLanguageId == 0) 
             {
-                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text9", ""));
+                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text9", "0"));
                 if (Myholdelement == 1) 
 	            items.Add(7032, 7, 39, "Advertisement", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
             }
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text10", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text10", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7022, 7, 22, "Head message", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
-            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text11", ""));
+            Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text11", "0"));
             if (Myholdelement == 1) 
 	        items.Add(7023, 7, 23, "Tail message", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
             if (Pub.CurrentlyLanguageId == 0)
             {
-                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text12", ""));
+                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text12", "0"));
                 if (Myholdelement == 1)
                 {
                     items.Add(7024, 7, 24, "Country of origin", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
                 }
 
-                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text13", ""));//备注1
+                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text13", "0"));//备注1
                 if (Myholdelement == 1)
                 {
                     items.Add(7041, 7, 44, "Message 1", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
                 }
 
-                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text14", ""));//备注2
+                Myholdelement = Convert.ToInt32(cfg.IniReadValue("Text", "Text14", "0"));//备注2
                 if (Myholdelement == 1)
                 {
                     items.Add(7042, 7, 45, "Message 2", "Text", 0, ppbar1.IndexOf(ElementLabelType.eltText));
@@ -469,7 +468,7 @@ namespace LS2.Class
             {
                 items = Add(ElementLabelType.eltNutrition, "Nutrition", 7, 0);  
                 inifiles cfgie = new inifiles(Application.StartupPath + @"\ini\label.ini");
-                Myholdelement = Convert.ToInt32(cfgie.IniReadValue("Nutrition", "Nutrition0", ""));
+                Myholdelement = Convert.ToInt32(cfgie.IniReadValue("Nutrition", "Nutrition0", "0"));
                 if (Myholdelement == 1) 
 	            items.Add(9001, 10, 1, "Nutritional", "ABC", 0, ppbar1.IndexOf(ElementLabelType.eltNutrition)); 
             }
@@ -478,35 +477,35 @@ namespace LS2.Class
             //文本码
             items = Add(ElementLabelType.eltTextCode, "TextCode", 6, 0);
             inifiles cfgie1 = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode0", ""));
+            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode0", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9101, 9, 1, "LFCode", "10010000", 0, ppbar1.IndexOf(ElementLabelType.eltTextCode));
-            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode1", ""));
+            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode1", "0"));
             if (Myholdelement == 1)
 	        items.Add(9102, 9, 2, "Code", "10010010", 0, ppbar1.IndexOf(ElementLabelType.eltTextCode));
-            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode2", ""));
+            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode2", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9106, 9, 6, "BarCode1", "1001000000000", 0, ppbar1.IndexOf(ElementLabelType.eltTextCode));
-            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode3", ""));
+            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode3", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9107, 9, 7, "BarCode2", "1001000000000", 0, ppbar1.IndexOf(ElementLabelType.eltTextCode));
-            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode4", ""));
+            Myholdelement = Convert.ToInt32(cfgie1.IniReadValue("TextCode", "TextCode4", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9103, 9, 3, "PCode", "100100", 0, ppbar1.IndexOf(ElementLabelType.eltTextCode));
 
             
             items = Add(ElementLabelType.eltHardwareInfo, "hardware info", 6, 0);
             inifiles cfgie2 = new inifiles(Application.StartupPath + @"\ini\label.ini");
-            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info0", ""));
+            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info0", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9201, 11, 1, "以太网ip", "192.168.001.001", 0, ppbar1.IndexOf(ElementLabelType.eltHardwareInfo));
-            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info1", ""));
+            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info1", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9203, 11, 3, "机器号", "1234567891234", 0, ppbar1.IndexOf(ElementLabelType.eltHardwareInfo));
-            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info2", ""));
+            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info2", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9204, 11, 4, "店内机器号", "123", 0, ppbar1.IndexOf(ElementLabelType.eltHardwareInfo));
-            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info3", ""));
+            Myholdelement = Convert.ToInt32(cfgie2.IniReadValue("hardware info", "hardware info3", "0"));
             if (Myholdelement == 1) 
 	        items.Add(9206, 11, 6, "当前标签号", "12", 0, ppbar1.IndexOf(ElementLabelType.eltHardwareInfo));
             // These two hardware fields are always added, whatever the settings file says.

@@ -70,6 +70,7 @@ namespace LS2.Class {
             h = Math.Max(h, bmp.Height + 1);
             w = Math.Min(w, bmp.Width);
             h = Math.Min(h, bmp.Height + 1);
+            bmp.Dispose();
 
             if (font.width > w) {
                 w = font.width; // 最小字型
@@ -98,6 +99,7 @@ namespace LS2.Class {
             h = Math.Max(h, bmp.Height + 1);
             w = Math.Min(w, bmp.Width);
             h = Math.Min(h, bmp.Height + 1);
+            bmp.Dispose();
         }
 
         /// <summary>

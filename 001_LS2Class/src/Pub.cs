@@ -84,7 +84,7 @@ namespace LS2.Class
                 while ((s = sr.ReadLine()) != null)
                 {
                     string[] arr = s.Split(new char[1] { ',' });
-                    g.Columns[arr[0].ToString()].Width = Convert.ToInt32(arr[1].ToString());
+                    if (g.Columns.Contains(arr[0].ToString())) g.Columns[arr[0].ToString()].Width = Convert.ToInt32(arr[1].ToString());
                 }
             }
         }
@@ -330,12 +330,13 @@ namespace LS2.Class
                     }
                     for (int i = 0; i < grid.RowCount; i++)
                     {
+                        if (grid.Rows[i].IsNewRow) continue;
                         str = "";
                         for (int j = 0; j < grid.ColumnCount; j++)
                         {
                             // Hidden columns are left out of both the header and the rows, so each
                             // line has the same fields as the header.
-                            if (grid.Columns[j].Visible) str += grid.Rows[i].Cells[j].Value.ToString() + '\t';
+                            if (grid.Columns[j].Visible) str += Convert.ToString(grid.Rows[i].Cells[j].Value) + '\t';
                         }
                         // Drops the trailing tab, so "a\tb\t" is written as "a\tb".
                         if (str.Length > 0) str = str.Substring(0, str.Length - 1);

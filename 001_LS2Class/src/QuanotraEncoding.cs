@@ -41,6 +41,8 @@ namespace LS2.Class {
             string tmp1 = null;
 
             tmp = Convert.ToString(value, 16).PadLeft(count * 2, '0').ToString();
+            // A negative value comes as 16 digits of two's complement; its low bytes are the last digits.
+            if (value < 0) tmp = tmp.Substring(tmp.Length - count * 2);
 
             for (int i = 0; i < count; i++) {
                 tmp1 = tmp.Substring(i * 2, 2);
@@ -346,7 +348,7 @@ namespace LS2.Class {
                         case DataType.dtBIN:
                             // Scales up by idec decimals and floors, e.g. 12.345 with idec 2 gives
                             // 1234. Negative values round down, so -1.234 gives -124.
-                            string vx = Math.Floor(Convert.ToDouble(value) * Math.Pow(10, Convert.ToDouble(idec))).ToString();
+                            string vx = Math.Floor(Convert.ToDecimal(value) * (decimal)Math.Pow(10, Convert.ToDouble(idec))).ToString();
                             return DataToBufferBin(Convert.ToInt64(vx, 10), ref buf, offset, count, idec);
                         case DataType.dtDATE:
                             return DataToBufferDate((DateTime)value, ref buf, offset, count);

@@ -77,6 +77,8 @@ namespace LS2.Class {
             // The outline reaches one pixel past Right and Bottom, and those edge pixels fall
             // outside the hit test.
             e.DrawRectangle(pen, rect);
+            brush.Dispose();
+            pen.Dispose();
         }
     }
 }

@@ -38,6 +38,7 @@ namespace ZallaDex
             {
                 FormMain.TASSDKOnProgressEvent prog = new FormMain.TASSDKOnProgressEvent(FormMain.OnProgressEvent);
                 FormMain.QuanotraSDK_WaitForTask(FormMain.QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, AdsDataType, filename, prog, null));
+                GC.KeepAlive(prog);
                 MessageBox.Show("Reklam Bilgileri Başarıyla Yüklendi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else

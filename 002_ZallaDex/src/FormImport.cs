@@ -108,10 +108,10 @@ namespace ZallaDex
         private void btnChooseFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog importDialog = new OpenFileDialog();
+            importDialog.Filter = "Text|*.txt";
             if (importDialog.ShowDialog() == DialogResult.OK)
             {
                 FileInfo file = new FileInfo(importDialog.FileName);
-                importDialog.Filter = "Text|*.txt";
                 filePath = file.FullName.ToString();
                 txtFilePath.Text = filePath;
                 
@@ -181,7 +181,9 @@ namespace ZallaDex
                     {
                     
 
-                    var reader = services.returnQuery("SELECT*FROM Match WHERE MatchName='" + matchNames + "'");
+                    services.execQuery("SELECT*FROM Match WHERE MatchName=@MatchName");
+                    services.addParameter("@MatchName", matchNames);
+                    var reader = services.returnQuery();
 
 
                     while (reader.Read())
@@ -230,6 +232,7 @@ namespace ZallaDex
                             i = Convert.ToInt32(services.returnValue("SELECT ID FROM Plu WHERE ScaleID='" + FormMain.scaleID + "' ORDER BY ID DESC LIMIT 1", "ID"));
                             i++;
                         }
+                        int failed = 0;
                         foreach (string asd in allLines)
                         {
 
@@ -252,6 +255,7 @@ namespace ZallaDex
                                     string departmentID = asd2.Substring(barcodeStart, barcodeLength).Length <= 2 ? "0" : asd2.Substring(barcodeStart, barcodeLength).Substring(0, 2);
 
                                     string asd3 = "7";
+                                    unitID = "4";
                                     int z = 0;
                                     string sifir = string.Empty;
                                     while (true)
@@ -264,6 +268,7 @@ namespace ZallaDex
                                         }
                                         catch (Exception)
                                         {
+                                            if (z == priceLength) throw;
                                             z++;
                                             sifir = sifir + "0";
                                             sifir.Trim();
@@ -312,7 +317,8 @@ namespace ZallaDex
                                     {
                                         string itemCode = asd2.Substring(barcodeStart, barcodeLength);
                                         string itemName = asd2.Substring(nameStart, nameLength);
-                                        services.execQuery("UPDATE Plu SET ItemCode=@ItemCode,Name1=@Name1,Price=@Price WHERE ItemCode=@ItemCode");
+                                        services.execQuery("UPDATE Plu SET ItemCode=@ItemCode,Name1=@Name1,Price=@Price WHERE ItemCode=@ItemCode AND ScaleID=@ScaleID");
+                                        services.addParameter("@ScaleID", FormMain.scaleID);
                                         services.addParameter("@ItemCode", itemCode);
                                         services.addParameter("@Name1", itemName);
                                         services.addParameter("@Price", price);
@@ -346,14 +352,19 @@ namespace ZallaDex
                             }
                             catch(Exception)
                             {
+                                failed++;
                                 continue;
                             }
                         }
-                    MessageBox.Show("Aktarım Başarılı!", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (failed == 0)
+                        MessageBox.Show("Aktarım Başarılı!", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    else
+                        MessageBox.Show(failed + " satır aktarılamadı, lütfen eşleştirmeyi ve dosyayı kontrol ediniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
             }
             catch (Exception ex)
             {
+                services.ConnectionClose();
                 MessageBox.Show("Aktarım yapılamadı, lütfen eşleştirme yaparken tüm zorunlu alanları doğru doldurduğunuzdan emin olun.\nHata Mesajı:"+ ex.Message.ToString(), "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

@@ -158,7 +158,8 @@ namespace ZallaDex
             }
             for (int j = 0; j < arrOctaves.Length; j++)
             {
-                if (Convert.ToUInt32(arrOctaves[j]) < 0 || Convert.ToUInt32(arrOctaves[j]) > 255)
+                uint octet;
+                if (!uint.TryParse(arrOctaves[j], out octet) || octet > 255)
                 {
                     return dwResult;
                 }
@@ -181,8 +182,13 @@ namespace ZallaDex
                     {
                         Application.DoEvents();
                         TASSDKOnProgressEvent prog = new TASSDKOnProgressEvent(OnProgressEvent);
-                        QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, 0, filename, prog, null));
-                        MessageBox.Show("PLU Bilgileri Başarıyla Yüklendi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        IntPtr task = QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, 0, filename, prog, null);
+                        QuanotraSDK_WaitForTask(task);
+                        GC.KeepAlive(prog);
+                        if (task != IntPtr.Zero)
+                            MessageBox.Show("PLU Bilgileri Başarıyla Yüklendi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        else
+                            MessageBox.Show("PLU Bilgileri Yüklenemedi", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
                     {
@@ -205,7 +211,7 @@ namespace ZallaDex
                         Application.DoEvents();
                         TASSDKOnProgressEvent prog = new TASSDKOnProgressEvent(OnProgressEvent);
                         QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, 0, filename, prog, null));
-
+                        GC.KeepAlive(prog);
                     }
                 }
             }
@@ -305,6 +311,7 @@ namespace ZallaDex
                 sw.Flush();
                 sw.Close();
             }
+            dr.Close();
         }
 
         // KEY SETTING ++++++++++++
@@ -355,6 +362,7 @@ namespace ZallaDex
                 TASSDKOnProgressEvent prog = new TASSDKOnProgressEvent(OnProgressEvent);
                 Application.DoEvents();
                 QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, 3, filename, prog, null));
+                GC.KeepAlive(prog);
                 MessageBox.Show("Kısayol Bilgileri Başarıyla Yüklendi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
@@ -449,7 +457,11 @@ namespace ZallaDex
         {
             string selected = (e.Item as BarListItem).Strings[e.Index];
             barScaleGroup.Caption = selected;
-            groupID = services.returnValue("SELECT * from Groups WHERE GroupName='" + selected + "'", "GroupID");
+            services.execQuery("SELECT GroupID from Groups WHERE GroupName=@GroupName");
+            services.addParameter("@GroupName", selected);
+            var group = services.returnQuery();
+            groupID = group.Read() ? group["GroupID"].ToString() : "";
+            group.Close();
             barScaleNames.Strings.Clear();
             barScaleNames.Caption = "Terazi Seçiniz";
             var dr = services.returnQuery("SELECT * FROM Scales WHERE GroupID=" + groupID);
@@ -464,11 +476,15 @@ namespace ZallaDex
         {
             string selected = (e.Item as BarListItem).Strings[e.Index];
             barScaleNames.Caption = selected;
-            var spl = selected.Split('-');
-            scaleID = services.returnValue("SELECT * from Scales WHERE ScaleName='" + spl[0].Trim() + "'", "ScaleID");
+            int cut = selected.LastIndexOf(" - ");
+            services.execQuery("SELECT ScaleID from Scales WHERE ScaleName=@ScaleName");
+            services.addParameter("@ScaleName", selected.Substring(0, cut).Trim());
+            var scale = services.returnQuery();
+            scaleID = scale.Read() ? scale["ScaleID"].ToString() : "";
+            scale.Close();
             services.execQuery("UPDATE SetTable SET ScaleID=" + scaleID + " WHERE SetID=1");
             services.execute();
-            scaleIP = spl[1].Trim();
+            scaleIP = selected.Substring(cut + 3).Trim();
         }
         int pluStart = 0, pluLength = 0, barcodeStart = 0, barcodeLength = 0, nameStart = 0, nameLength = 0, priceStart = 0, priceLength = 0, SKTStart = 0, SKTLength = 0;
         string plu = "";
@@ -519,8 +535,13 @@ namespace ZallaDex
                     TASSDKOnProgressEvent prog = new TASSDKOnProgressEvent(OnProgressEvent);
                     Application.DoEvents();
                     QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, 3, filenameEmpty, prog, null));
+                    GC.KeepAlive(prog);
+                    MessageBox.Show("Cihazdaki Kısayol Atamaları Başarıyla Silindi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                MessageBox.Show("Cihazdaki Kısayol Atamaları Başarıyla Silindi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                {
+                    MessageBox.Show("Cihaza Bağlanılamadı!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 FormKeySettings form = new FormKeySettings();
                 form.MdiParent = this;
                 form.Show();
@@ -769,6 +790,7 @@ namespace ZallaDex
                 this.Hide();
                 notify_Icon.Visible = true;
                 notify_Icon.Text = "Mirator Terazi Yazılımı";
+                notify_Icon.MouseDoubleClick -= new MouseEventHandler(MainMouseDoubleClick);
                 notify_Icon.MouseDoubleClick += new MouseEventHandler(MainMouseDoubleClick);
             }
         }
@@ -786,19 +808,25 @@ namespace ZallaDex
                 MessageBox.Show("Error: "+ex.Message);
             }
         }
+        FileSystemWatcher printWatcher;
         private void timer1_Tick(object sender, EventArgs e)
         {
             string tr_path = services.returnValue("SELECT*FROM Time where TimeID=1", "Path");
             string tr_directory = services.returnValue("SELECT*FROM Time where TimeID=1", "Directory");
-            FileSystemWatcher printWatcher = new FileSystemWatcher();
-            printWatcher.Path = tr_directory;
-            printWatcher.Filter = "*.*";
-            printWatcher.NotifyFilter = NotifyFilters.LastWrite;
-            printWatcher.Changed += (s, evt) =>
+            if (printWatcher == null || printWatcher.Path != tr_directory)
             {
-                change = 1;
-            };
-            printWatcher.EnableRaisingEvents = true;
+                if (printWatcher != null) printWatcher.Dispose();
+                printWatcher = new FileSystemWatcher();
+                printWatcher.Path = tr_directory;
+                printWatcher.Filter = "*.*";
+                printWatcher.NotifyFilter = NotifyFilters.LastWrite;
+                printWatcher.SynchronizingObject = this;
+                printWatcher.Changed += (s, evt) =>
+                {
+                    change = 1;
+                };
+                printWatcher.EnableRaisingEvents = true;
+            }
             if (change == 1)
             {
                 List<ScaleSettings> scalesettings = new List<ScaleSettings>();
@@ -807,6 +835,7 @@ namespace ZallaDex
                 {
                     scalesettings.Add(new ScaleSettings { ScaleID = dr["ScaleID"].ToString(), ScaleIP = dr["ScaleIP"].ToString() });
                 }
+                dr.Close();
                 if (services.returnValue("SELECT*FROM Time where TimeID=1", "IsActive") == "0")
                 {
                     timer1.Stop();
@@ -815,7 +844,9 @@ namespace ZallaDex
                 {
                     timer1.Stop();
                     matchNames = services.returnValue("SELECT*FROM Time where TimeID=1", "MatchName");
-                    dr = services.returnQuery("SELECT*FROM Match WHERE MatchName='" + matchNames + "'");
+                    services.execQuery("SELECT*FROM Match WHERE MatchName=@MatchName");
+                    services.addParameter("@MatchName", matchNames);
+                    dr = services.returnQuery();
                     while (dr.Read())
                     {
                         pluStart = Convert.ToInt32(dr["PluStart"]);
@@ -884,6 +915,7 @@ namespace ZallaDex
                                     }
                                     st = str.Substring(barcodeStart, barcodeLength).Length <= 2 ? "0" : str.Substring(barcodeStart, barcodeLength).Substring(0, 2);
                                     byt = "7";
+                                    unitID = "4";
                                     int i = 0;
                                     string returnST = string.Empty;
                                     while (true)
@@ -894,6 +926,7 @@ namespace ZallaDex
                                         }
                                         catch (Exception)
                                         {
+                                            if (i == priceLength) throw;
                                             i++; returnST += "0";
                                             returnST.Trim();
                                         }
@@ -931,8 +964,9 @@ namespace ZallaDex
                                 {
                                     if (services.IsTrue("SELECT*FROM Plu WHERE ItemCode='" + str.Substring(barcodeStart, barcodeLength) + "' AND ScaleID='" + x.ScaleID + "'"))
                                     {
-                                        services.execQuery("UPDATE Plu SET ItemCode='" + str.Substring(barcodeStart, barcodeLength) + "',Name1='" + str.Substring(nameStart, nameLength) + "',Price=@Price WHERE ItemCode='" + str.Substring(barcodeStart, barcodeLength) + "'");
+                                        services.execQuery("UPDATE Plu SET ItemCode='" + str.Substring(barcodeStart, barcodeLength) + "',Name1='" + str.Substring(nameStart, nameLength) + "',Price=@Price WHERE ItemCode='" + str.Substring(barcodeStart, barcodeLength) + "' AND ScaleID=@ScaleID");
                                         services.addParameter("@Price", price);
+                                        services.addParameter("@ScaleID", x.ScaleID);
                                         services.execute();
                                     }
                                     else
@@ -977,6 +1011,7 @@ namespace ZallaDex
                 QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 3, 0, "*", prog, null));
                 Db3toTxt(scaleIP, scaleID);
                 QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(info.Addr, info.Port, info.ProtocolType, 0, 0, Path.GetDirectoryName(Application.ExecutablePath) + "\\Plu_" + scaleIP + ".txt", prog, null));
+                GC.KeepAlive(prog);
                 lblMessage.Caption = "(" + scaleIP + ") Değişen ürünler teraziye aktarıldı.";
             }
             else

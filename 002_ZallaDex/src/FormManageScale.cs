@@ -47,13 +47,14 @@ namespace ZallaDex
         SQLiteServices services = new SQLiteServices();
         /// <summary>
         /// This is concatenated unquoted into the UPDATE as IsActive, so it must stay a numeric
-        /// literal. Nothing in this form changes it.
+        /// literal. btnUpdate_Click sets it from chkState.
         /// </summary>
         string active = "1";
         string value = "";
         /// <summary>
-        /// Set only by gridView1_RowClick and empty until then. The update, PLU and key actions put
-        /// it into SQL unquoted, so it must hold the numeric ScaleID.
+        /// Set only by gridView1_RowClick and empty until then; the update, PLU and key actions
+        /// refuse to run while it is empty. They put it into SQL unquoted, so it must hold the
+        /// numeric ScaleID.
         /// </summary>
         string scaleID = "";
         private string scaleIP = "";
@@ -204,6 +205,12 @@ namespace ZallaDex
 
             if (result1 == DialogResult.Yes)
             {
+                if (scaleID == "")
+                {
+                    MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                active = chkState.Checked ? "1" : "0";
 
                 // Quotes are doubled to keep the text inside its SQL literal, for example A'B
                 // becomes 'A''B'.
@@ -294,13 +301,16 @@ namespace ZallaDex
             uint iIP = 0;
             string[] sBuf = sHost.Split('.');
 
-            // Any input that does not split into exactly four parts yields 0.
+            // Any input that does not split into exactly four numbers of 0 to 255 yields 0.
             if (sBuf.Length != 4)
                 return iIP;
 
-            for (int i = 0; (i < sBuf.Length) && ((Convert.ToUInt32(sBuf[i]) >= 0) && (Convert.ToUInt32(sBuf[i]) <= 255)); i++)
+            for (int i = 0; i < sBuf.Length; i++)
             {
-                iIP += (Convert.ToUInt32(Convert.ToUInt32(sBuf[i]) << ((3 - i) * 8)));
+                uint octet;
+                if (!uint.TryParse(sBuf[i], out octet) || octet > 255)
+                    return 0;
+                iIP += (Convert.ToUInt32(octet << ((3 - i) * 8)));
             }
             return iIP;
         }
@@ -311,6 +321,11 @@ namespace ZallaDex
 
             if (result1 == DialogResult.Yes)
             {
+                if (scaleID == "")
+                {
+                    MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // Plu_<ip>.txt next to the executable is overwritten with a header-only file in
                 // code page 1254.
                 string fileName = Path.GetDirectoryName(Application.ExecutablePath) + "\\Plu_" + txtScaleIP.Text.Trim() + ".txt";
@@ -346,6 +361,7 @@ namespace ZallaDex
                     // WaitForTask blocks the UI thread.
                     Application.DoEvents();
                     QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, 3, 0, "*", OnProgress, null));
+                    GC.KeepAlive(OnProgress);
                     MessageBox.Show("PLU Bilgileri silindi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
@@ -362,10 +378,10 @@ namespace ZallaDex
             // This local hides the field of the same name.
             string value = "";
 
+            dialog1.Filter = "Text|*.txt";
             if (dialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 System.IO.FileInfo fi = new System.IO.FileInfo(dialog1.FileName);
-                dialog1.Filter = "Text|*.txt";
 
                 value = fi.FullName.ToString();
 
@@ -385,6 +401,7 @@ namespace ZallaDex
                     // Same task arguments as btnRemoveKey_Click, which clears the keys by sending
                     // a header-only file down this path.
                     QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, 0, 3, fname, OnProgress, null));
+                    GC.KeepAlive(OnProgress);
                 }
                 else
                 {
@@ -399,6 +416,11 @@ namespace ZallaDex
 
             if (result1 == DialogResult.Yes)
             {
+                if (scaleID == "")
+                {
+                    MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // The Keys rows are kept but reset to KeyID 0 with an empty name, unlike
                 // btnRemove_Click, which deletes them.
                 services.execQuery("UPDATE Keys SET KeyID=0, KeyName='' WHERE ScaleID=" + scaleID);
@@ -431,9 +453,13 @@ namespace ZallaDex
                     TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                     Application.DoEvents();
                     QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, 0, 3, fname, OnProgress, null));
+                    GC.KeepAlive(OnProgress);
+                    MessageBox.Show("Cihazdaki Kısayol Atamaları Başarıyla Silindi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-
-                MessageBox.Show("Cihazdaki Kısayol Atamaları Başarıyla Silindi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                {
+                    MessageBox.Show("Cihaza Bağlanılamadı!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -442,10 +468,10 @@ namespace ZallaDex
             OpenFileDialog dialog1 = new OpenFileDialog();
             string value = "";
 
+            dialog1.Filter = "Text|*.txt";
             if (dialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 System.IO.FileInfo fi = new System.IO.FileInfo(dialog1.FileName);
-                dialog1.Filter = "Text|*.txt";
 
                 value = fi.FullName.ToString();
 
@@ -463,6 +489,7 @@ namespace ZallaDex
                         // Uploads the chosen file with DataType 0. The shown PLU paths use
                         // DataType 0 and the key paths use 3.
                         QuanotraSDK_WaitForTask(QuanotraSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, 0, 0, fname, OnProgress, null));
+                        GC.KeepAlive(OnProgress);
                         MessageBox.Show("PLU Bilgileri Başarıyla Yüklendi", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
@@ -482,7 +509,8 @@ namespace ZallaDex
 
         /// <summary>
         /// Fills the editors from the focused row and remembers its ScaleID. Fields are read by
-        /// name, so the bound table must contain ScaleIP, ScaleName, GroupName and ScaleID.
+        /// name, so the bound table must contain ScaleIP, ScaleName, GroupName, ScaleID and
+        /// IsActive.
         /// </summary>
         private void gridView1_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
@@ -491,6 +519,7 @@ namespace ZallaDex
             txtScaleName.Text = view.GetRowCellValue(view.FocusedRowHandle, "ScaleName").ToString();
             cpGroups.Text = view.GetRowCellValue(view.FocusedRowHandle, "GroupName").ToString();
             scaleID = view.GetRowCellValue(view.FocusedRowHandle, "ScaleID").ToString();
+            chkState.Checked = view.GetRowCellValue(view.FocusedRowHandle, "IsActive").ToString() == "1";
         }
 
         protected override void Dispose(bool disposing)
