@@ -47,6 +47,9 @@ namespace Tests
                 Pub.CurrentlyLanguageId = 1;
                 Assert.NotNull(new Element().IndexOfName("eltNutrition").Find(x => x.Id == 9001));
 
+                File.WriteAllLines(label.FullPath, Array.FindAll(File.ReadAllLines(label.FullPath), l => !l.StartsWith("Barcode1=")));
+                Assert.Null(new Element().IndexOf(1002));
+
                 new inifiles(label.FullPath).IniWriteValue("Price", "Price0", "yes");
                 Assert.Throws<FormatException>(() => new Element());
             }
@@ -166,6 +169,8 @@ namespace Tests
         public void ValuesPackToScaleBytesAndBack()
         {
             Assert.Equal(new byte[] { 0x01, 0x2C }, Pack(DataType.dtBIN, 300, 2, 0));
+            Assert.Equal(new byte[] { 0xFE, 0xD4 }, Pack(DataType.dtBIN, -300, 2, 0));
+            Assert.Equal(new byte[] { 0x00, 0x71 }, Pack(DataType.dtBIN, 1.13, 2, 2));
             Assert.Equal(12.34, (double)Unpack(DataType.dtBIN, Pack(DataType.dtBIN, 12.345, 3, 2), 2), 6);
             Assert.Equal(new byte[] { 0x00, 0x12, 0x34 }, Pack(DataType.dtBCD, "1234", 3, 0));
             Assert.Equal("001234", Unpack(DataType.dtBCD, new byte[] { 0x00, 0x12, 0x34 }, 0));
@@ -229,6 +234,7 @@ namespace Tests
             grid.Columns[0].Width = 77;
             grid.Columns[1].Width = 55;
             Pub.SaveGridConfig(grid, "test.grid");
+            File.AppendAllText(Pub.engendertmpfile("Config", "test.grid"), "gone,40\r\n");
             grid.Columns[0].Width = 10;
             Pub.LoadGridConfig(grid, "test.grid");
             Assert.Equal(77, grid.Columns[0].Width);
@@ -309,8 +315,10 @@ namespace Tests
 
             grid.Rows.Add("A1", "Elma", "x");
             grid.Rows.Add("B2", "Armut & co", "y");
+            grid.Rows.Add("C3", null, "z");
+            grid.AllowUserToAddRows = true;
             Pub.SaveText(Path.Combine(dir, "rows.txt"), grid);
-            Assert.Equal(new[] { "A1\tElma", "B2\tArmut & co" }, File.ReadAllLines(Path.Combine(dir, "rows.txt")));
+            Assert.Equal(new[] { "A1\tElma", "B2\tArmut & co", "C3\t" }, File.ReadAllLines(Path.Combine(dir, "rows.txt")));
 
             Pub.SaveText(Path.Combine(dir, "sheet.xls"), grid);
             Assert.Equal("ItemCode\tName1", File.ReadAllLines(Path.Combine(dir, "sheet.txt"))[0]);

@@ -110,13 +110,19 @@ namespace Tests
             string watched = Path.Combine(folder, "urun.txt");
             File.WriteAllText(watched, "");
             Ui.AutoSend(main, watched);
+            ZallaDexTests.Run("INSERT INTO Plu(ScaleID,ID,ItemCode,Name1,Price) VALUES (2,1,'2800001','Başka','1')");
 
             main = Ui.Start(false);
             Ui.Pump(2500);
-            File.WriteAllText(watched, "2800001Elma      01250K\r\n", Encoding.GetEncoding(1254));
+            File.WriteAllText(watched, "2800001Elma      01250K\r\n2800003Kısa\r\n", Encoding.GetEncoding(1254));
             Ui.Pump(10000, () => File.Exists(Received("127.0.0.1", 0)));
             Assert.StartsWith("1\t2800001\t28\t1\tElma\t\t\t012.50\t4\t", File.ReadAllLines(Received("127.0.0.1", 0))[1]);
             Assert.NotNull(Ui.Item(main, "(127.0.0.1) Değişen ürünler teraziye aktarıldı."));
+
+            File.WriteAllText(watched, "2800001Elma Yeni 01400K\r\n", Encoding.GetEncoding(1254));
+            Ui.Pump(10000, () => File.Exists(Received("127.0.0.1", 0)) && File.ReadAllText(Received("127.0.0.1", 0)).Contains("Elma Yeni"));
+            Assert.StartsWith("1\t2800001\t28\t1\tElma Yeni\t\t\t014.00\t", File.ReadAllLines(Received("127.0.0.1", 0))[1]);
+            Assert.Equal("Başka", ZallaDexTests.Value("SELECT Name1 FROM Plu WHERE ScaleID=2"));
         }
 
         [DllImport("libc")] private static extern int dup(int fd);
@@ -153,6 +159,8 @@ namespace Tests
             Ui.Messages.Clear();
             Ui.Press(manage, "Dosyadan\r\nPLU Yükle");
             Assert.Equal(new[] { "Hata" }, Ui.Messages);
+            Ui.Press(manage, "Kısayol Sil");
+            Assert.Equal("Hata", Ui.Messages.Last());
             Assert.False(Directory.Exists(Path.Combine(Ui.ScalesFolder, "192.0.2.10")));
         }
 
@@ -162,6 +170,12 @@ namespace Tests
             FormMain main = Ui.Start();
             Assert.Equal(0x7F000001u, main.MakeHostToDWord("127.0.0.1"));
             Assert.Equal(0u, main.MakeHostToDWord("127.0.1"));
+            Assert.Equal(0u, main.MakeHostToDWord("127.0.0.x"));
+            Assert.Equal(0u, main.MakeHostToDWord("127.0.0.300"));
+            FormManageScale manage = new FormManageScale();
+            Assert.Equal(0x7F000001u, manage.MakeHostToDWord("127.0.0.1"));
+            Assert.Equal(0u, manage.MakeHostToDWord("127.0.0.300"));
+            Assert.Equal(0u, manage.MakeHostToDWord("127.0.x.1"));
         }
     }
 }

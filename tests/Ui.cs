@@ -76,14 +76,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// Saves the match "Kasa" for lines like "2800001Elma      01250K": a 7-digit code, a
+        /// Saves the match "Kasa'lar" for lines like "2800001Elma      01250K": a 7-digit code, a
         /// 10-character name, a price of 5 digits with 3 before the point, and K (kg) or A (piece).
         /// </summary>
         public static void DefineMatch(FormMain main)
         {
             Click(main, "PLU Eşleştir");
             FormMatchPLU match = Open<FormMatchPLU>();
-            Type(match, "txtMatchName", "Kasa");
+            Type(match, "txtMatchName", "Kasa'lar");
             Type(match, "txtBarcodeLength", "7");
             Type(match, "txtNameStart", "7");
             Type(match, "txtNameLength", "10");

@@ -20,7 +20,7 @@ namespace Tests
             }
         }
 
-        private static void Run(string sql)
+        internal static void Run(string sql)
         {
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + SQLiteServices.DatabaseFile))
             {
@@ -39,10 +39,18 @@ namespace Tests
 
             Ui.WithScale("127.0.0.1");
             Assert.Equal("1", Value("SELECT ScaleID FROM SetTable WHERE SetID=1"));
+            Run("INSERT INTO Groups(GroupName) VALUES ('Ali''nin')");
+            Run("INSERT INTO Scales(ScaleName,ScaleIP,IsActive,GroupID) VALUES ('Kasa-2','127.0.0.2',1,1)");
             main = Ui.Start(false);
             Assert.NotNull(Ui.Item(main, "Kasa1 - 127.0.0.1"));
             Assert.Equal("127.0.0.1", FormMain.scaleIP);
             Assert.Equal("Merkez", Ui.Item(main, "Merkez").Text);
+
+            Ui.Choose(main, "Merkez", "Ali'nin");
+            Assert.Equal("2", FormMain.groupID);
+            Ui.Choose(main, "Ali'nin", "Merkez");
+            Ui.Choose(main, "Terazi Seçiniz", "Kasa-2 - 127.0.0.2");
+            Assert.Equal("2|127.0.0.2", FormMain.scaleID + "|" + FormMain.scaleIP);
         }
 
         private static System.Drawing.Bitmap Shot(Control control)
@@ -124,6 +132,8 @@ namespace Tests
             Ui.Click(main, "Terazi İşlemleri");
             FormManageScale manage = Application.OpenForms.OfType<FormManageScale>().Last();
             Assert.Equal(3, Ui.Rows(manage));
+            Ui.Press(manage, "Güncelle");
+            Assert.Equal("Hata", Ui.Messages.Last());
             Ui.ClickRow(manage, 1);
             Assert.Equal("127.0.0.2", Ui.Get<Control>(manage, "txtScaleIP").Text);
             Assert.Equal("Merkez", Ui.Get<ComboBox>(manage, "cpGroups").Text);
@@ -208,20 +218,23 @@ namespace Tests
             Ui.Type(refused, "txtPluLength", "beş");
             Ui.Press(refused, "Kaydet");
             Assert.Equal("Hata", Ui.Messages.Last());
-            Assert.Equal("Kasa", Value("SELECT group_concat(MatchName) FROM Match"));
+            Assert.Equal("Kasa'lar", Value("SELECT group_concat(MatchName) FROM Match"));
 
             string file = Path.Combine(Path.GetTempPath(), "urunler.txt");
-            File.WriteAllText(file, "2800001Elma      01250K\r\n2900002Süt       00990A\r\n", Encoding.GetEncoding(1254));
+            File.WriteAllText(file, "2800001Elma      01250K\r\n2900002Süt       00990A\r\n2800003Kısa\r\n", Encoding.GetEncoding(1254));
             Ui.Click(main, "Ürünleri İçe Aktar");
             FormImport import = Ui.Open<FormImport>();
             Ui.Get<TextBox>(import, "txtFilePath").Text = file;
             Ui.ClickRow(import, 0);
             Ui.Press(import, "İçeri Aktarımı Başlat");
+            Assert.Equal("Uyarı", Ui.Messages.Last());
             Assert.Equal("1|Elma      |012.50|4|7,2|Süt       |009.90|10|9", Value("SELECT group_concat(ID||'|'||Name1||'|'||Price||'|'||UnitID||'|'||BarcodeType1) FROM Plu WHERE ScaleID=1"));
 
+            Run("INSERT INTO Plu(ScaleID,ID,ItemCode,Name1,Price) VALUES (2,1,'2800001','Başka','1')");
             File.WriteAllText(file, "2800001Elma Yeni 01400K\r\n", Encoding.GetEncoding(1254));
             Ui.Press(import, "İçeri Aktarımı Başlat");
-            Assert.Equal("1|Elma Yeni |014.00", Value("SELECT COUNT(*)||'|'||Name1||'|'||Price FROM Plu WHERE ItemCode='2800001'"));
+            Assert.Equal("1|Elma Yeni |014.00", Value("SELECT COUNT(*)||'|'||Name1||'|'||Price FROM Plu WHERE ItemCode='2800001' AND ScaleID=1"));
+            Assert.Equal("Başka", Value("SELECT Name1 FROM Plu WHERE ScaleID=2"));
 
             Ui.Press(import, "Seçili Eşleştirmeyi Sil");
             Assert.Equal("0", Value("SELECT COUNT(*) FROM Match"));

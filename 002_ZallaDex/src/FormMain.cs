@@ -161,7 +161,7 @@ namespace ZallaDex
                 uint octet;
                 if (!uint.TryParse(arrOctaves[j], out octet) || octet > 255)
                 {
-                    return dwResult;
+                    return 0;
                 }
                 dwResult += Convert.ToUInt32(Convert.ToUInt32(arrOctaves[j]) << ((3 - j) * 8));
             }
