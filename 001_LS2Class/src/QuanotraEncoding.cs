@@ -41,7 +41,8 @@ namespace LS2.Class {
             string tmp1 = null;
 
             tmp = Convert.ToString(value, 16).PadLeft(count * 2, '0').ToString();
-            // A negative value comes as 16 digits of two's complement; its low bytes are the last digits.
+            // A negative value comes as 16 digits of two's complement; its low bytes are the last
+            // digits.
             if (value < 0) tmp = tmp.Substring(tmp.Length - count * 2);
 
             for (int i = 0; i < count; i++) {
