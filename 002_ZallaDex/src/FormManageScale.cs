@@ -198,6 +198,16 @@ namespace ZallaDex
             services.ConnectionClose();
         }
 
+        /// <summary>
+        /// Whether a row has been clicked; if not, the user is asked to choose one.
+        /// </summary>
+        private bool ScaleChosen()
+        {
+            if (scaleID == "")
+                MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return scaleID != "";
+        }
+
         private void btnUpdate_Click(object sender, EventArgs e)
         {
 
@@ -205,11 +215,8 @@ namespace ZallaDex
 
             if (result1 == DialogResult.Yes)
             {
-                if (scaleID == "")
-                {
-                    MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!ScaleChosen())
                     return;
-                }
                 active = chkState.Checked ? "1" : "0";
 
                 // Quotes are doubled to keep the text inside its SQL literal, for example A'B
@@ -321,11 +328,8 @@ namespace ZallaDex
 
             if (result1 == DialogResult.Yes)
             {
-                if (scaleID == "")
-                {
-                    MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!ScaleChosen())
                     return;
-                }
                 // Plu_<ip>.txt next to the executable is overwritten with a header-only file in
                 // code page 1254.
                 string fileName = Path.GetDirectoryName(Application.ExecutablePath) + "\\Plu_" + txtScaleIP.Text.Trim() + ".txt";
@@ -416,11 +420,8 @@ namespace ZallaDex
 
             if (result1 == DialogResult.Yes)
             {
-                if (scaleID == "")
-                {
-                    MessageBox.Show("Lütfen önce listeden bir terazi seçiniz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!ScaleChosen())
                     return;
-                }
                 // The Keys rows are kept but reset to KeyID 0 with an empty name, unlike
                 // btnRemove_Click, which deletes them.
                 services.execQuery("UPDATE Keys SET KeyID=0, KeyName='' WHERE ScaleID=" + scaleID);
