@@ -163,7 +163,7 @@ namespace ZallaDex
                 {
                     return 0;
                 }
-                dwResult += Convert.ToUInt32(Convert.ToUInt32(arrOctaves[j]) << ((3 - j) * 8));
+                dwResult += Convert.ToUInt32(octet << ((3 - j) * 8));
             }
             return dwResult;
         }
