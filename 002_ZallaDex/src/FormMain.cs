@@ -817,6 +817,7 @@ namespace ZallaDex
             {
                 if (printWatcher != null) printWatcher.Dispose();
                 printWatcher = new FileSystemWatcher();
+                components.Add(printWatcher);
                 printWatcher.Path = tr_directory;
                 printWatcher.Filter = "*.*";
                 printWatcher.NotifyFilter = NotifyFilters.LastWrite;
